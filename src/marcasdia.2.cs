@@ -1,14 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using GeneXus;
-using GeneXus.Common;
 using GeneXus.Data;
 using GeneXus.Application;
 using GeneXus.Encryption;
-using GeneXus.Http.Client;
 using GeneXus.Utils;
 using GeneXus.Http;
-using GeneXus.Http.HttpSoap;
 namespace GeneXus.Programs {
    public partial class marcasdia : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {

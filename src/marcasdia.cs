@@ -1,12 +1,8 @@
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Messaging;
-using GeneXus.Metadata;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
 
 using GeneXus.Utils;
 

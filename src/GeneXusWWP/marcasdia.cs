@@ -1,16 +1,11 @@
 using System;
 using GeneXus.Procedure;
-using GeneXus.XBase;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Http.Server;
-using GeneXus.Reorg;
-using GeneXus.Search;
 using GeneXus.Programs;
 using System.Web;
 using System.Web.UI;

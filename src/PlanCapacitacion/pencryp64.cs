@@ -64,7 +64,7 @@ namespace GeneXus.Programs {
 
 		void executePrivate( )
 		{
-			AV9textoEnc = this.Encrypt64( AV8Texto, "ENCRYPTION_KEY_PLACEHOLDER");
+			AV9textoEnc = this.Encrypt64( AV8Texto, "00000000000000000000000000000000");
 			cleanup();
 		}
 

@@ -18,7 +18,6 @@ using GeneXus.Utils;
 using GeneXus.Web;
 using GeneXus.Web.Security;
 using GeneXus.WebControls;
-using GeneXus.XML;
 
 namespace GeneXus.Programs
 {

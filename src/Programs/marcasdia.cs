@@ -9,10 +9,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using GeneXus.Http;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Services;
-using GeneXus.Security;
 namespace GeneXus.Programs {
    public partial class marcasdia : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {

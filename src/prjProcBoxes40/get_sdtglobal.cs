@@ -2,7 +2,6 @@ using System;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using GeneXus.XML;
 using GeneXus.Utils;
 namespace GeneXus.Programs
 {

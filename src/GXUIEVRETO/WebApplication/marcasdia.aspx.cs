@@ -4,17 +4,14 @@ using System.Web;
 using System.Data.SqlClient;
 using System.Resources;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.XML;
 using GeneXus.Encryption;
 using GeneXus.Http;
 using System.Web.SessionState;
 using System.Xml.Serialization;
 using GeneXus.WebControls;
-using GeneXus.Http.Server;
 namespace GeneXus.Programs {
    public partial class marcasdia : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {

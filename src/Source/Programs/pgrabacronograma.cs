@@ -3,7 +3,6 @@ using System.Text;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
-using GeneXus.Data.GXUtils;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;

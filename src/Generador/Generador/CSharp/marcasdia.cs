@@ -6,10 +6,8 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.XML;
 using GeneXus.Web.Security;
 using GeneXus.Encryption;
 

@@ -11,12 +11,6 @@ using GeneXus.Web.Security;
 using GeneXus.WebControls;
 using GeneXus.Encryption;
 using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Http.Server;
-using GeneXus.XML;
-using GeneXus.Search;
-using GeneXus.Mail;
-using GeneXus.Excel;
 using GeneXus.Programs;
 namespace GeneXus.Programs {
    public class pcalcho1 : GXProcedure

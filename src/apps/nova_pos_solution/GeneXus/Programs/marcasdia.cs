@@ -4,7 +4,6 @@ using System.Web.UI;
 using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.Reorg;
 using GeneXus.Utils;
 
 namespace GeneXus.Programs

@@ -1,0 +1,12 @@
+// Stand-in for the GeneXus runtime (GxClasses): date helpers, written from their callers in src/.
+// The empty date is DateTime.MinValue.
+using System;
+using System.Globalization;
+
+namespace GeneXus.Utils
+{
+   public static class DateTimeUtil
+   {
+      public static DateTime ResetTime( DateTime d ) { return d.Date; }
+   }
+}

@@ -1,7 +1,11 @@
 // Stand-in for the GeneXus runtime (GxClasses): the execution context that procedures and the panel share,
 // written from its callers in src/.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Utils;
 
@@ -17,6 +21,11 @@ namespace GeneXus.Application
       void SetSubmitInitialConfig( IGxContext context );
       void CloseConnections( );
       int FileExists( string fileName );
+      msglist GX_msglist { get; }
+      List<GxDataStore> DataStores { get; }
+      IGxDataStore GetDataStore( string id );
+      void CommitDataStores( string callerName, IDataStoreProvider provider );
+      string GetMessage( string id, string language );
    }
 
    public class GxContext : IGxContext
@@ -43,8 +52,43 @@ namespace GeneXus.Application
       /* A submitted copy runs with the caller's session. */
       public void SetSubmitInitialConfig( IGxContext context ) { session = context.GetSession(); }
 
+      public msglist GX_msglist { get; } = new msglist();
+
+      public List<GxDataStore> DataStores { get; } = new List<GxDataStore>();
+
+      /* The context's store of that name, made on first use. */
+      public IGxDataStore GetDataStore( string id )
+      {
+         GxDataStore ds = DataStores.Find(d => string.Equals(d.Id, id, StringComparison.OrdinalIgnoreCase));
+         if ( ds == null )
+         {
+            ds = new GxDataStore(this, id);
+            DataStores.Add(ds);
+         }
+         return ds;
+      }
+
+      public void CommitDataStores( string callerName, IDataStoreProvider provider )
+      {
+         foreach ( GxDataStore ds in DataStores )
+            ds.Commit();
+      }
+
+      /* What is not committed is rolled back. */
       public void CloseConnections( )
       {
+         foreach ( GxDataStore ds in DataStores )
+            ds.Close();
+      }
+
+      static readonly Dictionary<string, string> messages = new Dictionary<string, string> {
+         { "GXM_noupdate", "No se pudo actualizar el registro" },
+      };
+
+      public string GetMessage( string id, string language )
+      {
+         string m;
+         return messages.TryGetValue(id, out m) ? m : id;
       }
 
       /* Relative names are taken from the application folder. */

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Threading;
 using GeneXus.Application;
 using GeneXus.Encryption;
+using GeneXus.Utils;
 
 namespace GeneXus.Procedure
 {
@@ -11,6 +12,8 @@ namespace GeneXus.Procedure
    {
       protected IGxContext context;
       protected bool IsMain;
+
+      protected msglist GX_msglist { get { return context.GX_msglist; } }
 
       public abstract void initialize( );
       public abstract void cleanup( );

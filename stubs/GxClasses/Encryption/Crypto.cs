@@ -9,6 +9,37 @@ namespace GeneXus.Encryption
 {
    public static class Crypto
    {
+      /* The site's key, from the settings (ServerKey, 32 hex digits). */
+      public static string GetServerKey( ) { return GeneXus.Application.Config.Get("ServerKey"); }
+
+      /* A new random key, for one browser session. */
+      public static string GetEncryptionKey( )
+      {
+         byte[] k = new byte[16];
+         using ( RandomNumberGenerator rng = RandomNumberGenerator.Create() )
+            rng.GetBytes(k);
+         return BitConverter.ToString(k).Replace("-", "");
+      }
+
+      /* The first len hex digits of the text's SHA-256. */
+      public static string CheckSum( string text, int len )
+      {
+         using ( SHA256 sha = SHA256.Create() )
+            return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(text ?? ""))).Replace("-", "").Substring(0, len);
+      }
+
+      /* Encrypt64 in URL-safe Base64 (no padding), for query strings. */
+      public static string UriEncrypt64( string value, string key )
+      {
+         return Encrypt64(value, key).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+      }
+
+      public static string UriDecrypt64( string value, string key )
+      {
+         string b = (value ?? "").Replace('-', '+').Replace('_', '/');
+         return Decrypt64(b.PadRight(b.Length + (4 - b.Length % 4) % 4, '='), key);
+      }
+
       static byte[] KeyBytes( string key )
       {
          byte[] k = new byte[16];

@@ -48,6 +48,12 @@ namespace GeneXus.Utils
          return value.ToString("dd/MM/yy", CultureInfo.InvariantCulture);
       }
 
+      public DateTime ParseDateParm( string s )
+      {
+         DateTime d;
+         return DateTime.TryParseExact(s, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : DateTime.MinValue;
+      }
+
       /* "@!" is upper case. */
       public string Format( string value, string picture )
       {

@@ -297,4 +297,87 @@ namespace GeneXus.Programs {
       private string[] P00382_A1431MarObs2 ;
    }
 
+
+   public class pgrabamarcas__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new UpdateCursor(def[1])
+         ,new UpdateCursor(def[2])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00382;
+            prmP00382 = new Object[] {
+            new ParDef("@AV8Marfecha",GXType.Date,8,0) ,
+            new ParDef("@AV9Funid",GXType.Int32,9,0) ,
+            new ParDef("@AV15MarNroJornada",GXType.Int16,1,0)
+            };
+            Object[] prmP00383;
+            prmP00383 = new Object[] {
+            new ParDef("@MarHIng1",GXType.Decimal,5,2) ,
+            new ParDef("@MarHIng1Mo",GXType.Int16,1,0) ,
+            new ParDef("@MarHSal1",GXType.Decimal,5,2) ,
+            new ParDef("@MarHSal1Mo",GXType.Int16,1,0) ,
+            new ParDef("@MarHIng2",GXType.Decimal,5,2) ,
+            new ParDef("@MarHIng2Mo",GXType.Int16,1,0) ,
+            new ParDef("@MarHSal2",GXType.Decimal,5,2) ,
+            new ParDef("@MarHSal2Mo",GXType.Int16,1,0) ,
+            new ParDef("@MarObs2",GXType.VarChar,50,0) ,
+            new ParDef("@MarFecha",GXType.Date,8,0) ,
+            new ParDef("@FunId",GXType.Int32,9,0) ,
+            new ParDef("@MarNroJorn",GXType.Int16,1,0)
+            };
+            Object[] prmP00384;
+            prmP00384 = new Object[] {
+            new ParDef("@MarFecha",GXType.Date,8,0) ,
+            new ParDef("@FunId",GXType.Int32,9,0) ,
+            new ParDef("@MarNroJorn",GXType.Int16,1,0) ,
+            new ParDef("@MarHIng1",GXType.Decimal,5,2) ,
+            new ParDef("@MarHSal1",GXType.Decimal,5,2) ,
+            new ParDef("@MarHIng2",GXType.Decimal,5,2) ,
+            new ParDef("@MarHSal2",GXType.Decimal,5,2) ,
+            new ParDef("@MarObs2",GXType.VarChar,50,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P00382", "SELECT [MarNroJorn], [FunId], [MarFecha], [MarHIng1], [MarHIng1Mo], [MarHSal1], [MarHSal1Mo], [MarHIng2], [MarHIng2Mo], [MarHSal2], [MarHSal2Mo], [MarObs2] FROM [Marcas] WITH (UPDLOCK) WHERE [MarFecha] = @AV8Marfecha and [FunId] = @AV9Funid and [MarNroJorn] = @AV15MarNroJornada ORDER BY [MarFecha], [FunId], [MarNroJorn] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00382,1, GxCacheFrequency.OFF ,true,true )
+               ,new CursorDef("P00383", "UPDATE [Marcas] SET [MarHIng1]=@MarHIng1, [MarHIng1Mo]=@MarHIng1Mo, [MarHSal1]=@MarHSal1, [MarHSal1Mo]=@MarHSal1Mo, [MarHIng2]=@MarHIng2, [MarHIng2Mo]=@MarHIng2Mo, [MarHSal2]=@MarHSal2, [MarHSal2Mo]=@MarHSal2Mo, [MarObs2]=@MarObs2  WHERE [MarFecha] = @MarFecha AND [FunId] = @FunId AND [MarNroJorn] = @MarNroJorn", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00383)
+               ,new CursorDef("P00384", "INSERT INTO [Marcas]([MarFecha], [FunId], [MarNroJorn], [MarHIng1], [MarHSal1], [MarHIng2], [MarHSal2], [MarObs2], [MarHIng1Mo], [MarHSal1Mo], [MarHIng2Mo], [MarHSal2Mo], [MarHIng1Im], [MarHSal1Im], [MarHIng2Im], [MarHSal2Im], [MMarcas]) VALUES(@MarFecha, @FunId, @MarNroJorn, @MarHIng1, @MarHSal1, @MarHIng2, @MarHSal2, @MarObs2, convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), convert(int, 0), '')", GxErrorMask.GX_NOMASK,prmP00384)
+             };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1) ;
+                  ((int[]) buf[1])[0] = rslt.getInt(2) ;
+                  ((DateTime[]) buf[2])[0] = rslt.getGXDate(3) ;
+                  ((decimal[]) buf[3])[0] = rslt.getDecimal(4) ;
+                  ((short[]) buf[4])[0] = rslt.getShort(5) ;
+                  ((decimal[]) buf[5])[0] = rslt.getDecimal(6) ;
+                  ((short[]) buf[6])[0] = rslt.getShort(7) ;
+                  ((decimal[]) buf[7])[0] = rslt.getDecimal(8) ;
+                  ((short[]) buf[8])[0] = rslt.getShort(9) ;
+                  ((decimal[]) buf[9])[0] = rslt.getDecimal(10) ;
+                  ((short[]) buf[10])[0] = rslt.getShort(11) ;
+                  ((string[]) buf[11])[0] = rslt.getVarchar(12) ;
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -497,4 +497,119 @@ namespace GeneXus.Programs {
       private SdtSDTCronograma AV12SDTCronograma ;
    }
 
+
+   public class pleecronograma__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new ForEachCursor(def[3])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP002M2;
+            prmP002M2 = new Object[] {
+            new ParDef("@AV8FunId",GXType.Int32,9,0)
+            };
+            Object[] prmP002M3;
+            prmP002M3 = new Object[] {
+            new ParDef("@AV9MarFecha",GXType.Date,8,0) ,
+            new ParDef("@AV8FunId",GXType.Int32,9,0) ,
+            new ParDef("@AV15MarNroJornada",GXType.Int16,1,0)
+            };
+            Object[] prmP002M4;
+            prmP002M4 = new Object[] {
+            new ParDef("@AV9MarFecha",GXType.Date,8,0) ,
+            new ParDef("@AV15MarNroJornada",GXType.Int16,1,0) ,
+            new ParDef("@AV18GHIdAux",GXType.Char,10,0)
+            };
+            Object[] prmP002M5;
+            prmP002M5 = new Object[] {
+            new ParDef("@AV18GHIdAux",GXType.Char,10,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P002M2", "SELECT [FunId], [GHId] FROM [Funciona] WITH (NOLOCK) WHERE [FunId] = @AV8FunId ORDER BY [FunId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002M2,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P002M3", "SELECT [CroNroJorn], [CroFecha], [CroFunId], [HMId], [CroHIng1], [CroHSal1], [CroHIng2], [CroHSal2], [CroHsExtra], [CroCCId], [CroObserva], [TipoObsCod], [CroGHId] FROM [Cronogra] WITH (NOLOCK) WHERE [CroFecha] = @AV9MarFecha and [CroFunId] = @AV8FunId and [CroNroJorn] = @AV15MarNroJornada ORDER BY [CroFecha], [CroFunId], [CroNroJorn] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002M3,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P002M4", "SELECT [CroGHId], [CroNroJorn], [CroFecha], [CroFunId], [HMId], [CroHIng1], [CroHSal1], [CroHIng2], [CroHSal2], [CroHsExtra], [CroCCId] FROM [Cronogra] WITH (NOLOCK) WHERE ([CroFecha] = @AV9MarFecha) AND ([CroNroJorn] = @AV15MarNroJornada) AND ([CroGHId] = @AV18GHIdAux) ORDER BY [CroFecha] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002M4,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P002M5", "SELECT [GHId], [GHCalFerId], [GHHMId] FROM [GruposHo] WITH (NOLOCK) WHERE [GHId] = @AV18GHIdAux ORDER BY [GHId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002M5,1, GxCacheFrequency.OFF ,false,true )
+             };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1) ;
+                  ((string[]) buf[1])[0] = rslt.getString(2, 10) ;
+                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                  return;
+               case 1 :
+                  ((short[]) buf[0])[0] = rslt.getShort(1) ;
+                  ((DateTime[]) buf[1])[0] = rslt.getGXDate(2) ;
+                  ((int[]) buf[2])[0] = rslt.getInt(3) ;
+                  ((short[]) buf[3])[0] = rslt.getShort(4) ;
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((decimal[]) buf[5])[0] = rslt.getDecimal(5) ;
+                  ((bool[]) buf[6])[0] = rslt.wasNull(5);
+                  ((decimal[]) buf[7])[0] = rslt.getDecimal(6) ;
+                  ((bool[]) buf[8])[0] = rslt.wasNull(6);
+                  ((decimal[]) buf[9])[0] = rslt.getDecimal(7) ;
+                  ((bool[]) buf[10])[0] = rslt.wasNull(7);
+                  ((decimal[]) buf[11])[0] = rslt.getDecimal(8) ;
+                  ((bool[]) buf[12])[0] = rslt.wasNull(8);
+                  ((decimal[]) buf[13])[0] = rslt.getDecimal(9) ;
+                  ((bool[]) buf[14])[0] = rslt.wasNull(9);
+                  ((string[]) buf[15])[0] = rslt.getString(10, 12) ;
+                  ((bool[]) buf[16])[0] = rslt.wasNull(10);
+                  ((string[]) buf[17])[0] = rslt.getVarchar(11) ;
+                  ((bool[]) buf[18])[0] = rslt.wasNull(11);
+                  ((string[]) buf[19])[0] = rslt.getString(12, 10) ;
+                  ((bool[]) buf[20])[0] = rslt.wasNull(12);
+                  ((string[]) buf[21])[0] = rslt.getString(13, 10) ;
+                  return;
+               case 2 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 10) ;
+                  ((short[]) buf[1])[0] = rslt.getShort(2) ;
+                  ((DateTime[]) buf[2])[0] = rslt.getGXDate(3) ;
+                  ((int[]) buf[3])[0] = rslt.getInt(4) ;
+                  ((short[]) buf[4])[0] = rslt.getShort(5) ;
+                  ((bool[]) buf[5])[0] = rslt.wasNull(5);
+                  ((decimal[]) buf[6])[0] = rslt.getDecimal(6) ;
+                  ((bool[]) buf[7])[0] = rslt.wasNull(6);
+                  ((decimal[]) buf[8])[0] = rslt.getDecimal(7) ;
+                  ((bool[]) buf[9])[0] = rslt.wasNull(7);
+                  ((decimal[]) buf[10])[0] = rslt.getDecimal(8) ;
+                  ((bool[]) buf[11])[0] = rslt.wasNull(8);
+                  ((decimal[]) buf[12])[0] = rslt.getDecimal(9) ;
+                  ((bool[]) buf[13])[0] = rslt.wasNull(9);
+                  ((decimal[]) buf[14])[0] = rslt.getDecimal(10) ;
+                  ((bool[]) buf[15])[0] = rslt.wasNull(10);
+                  ((string[]) buf[16])[0] = rslt.getString(11, 12) ;
+                  ((bool[]) buf[17])[0] = rslt.wasNull(11);
+                  return;
+               case 3 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 10) ;
+                  ((string[]) buf[1])[0] = rslt.getString(2, 1) ;
+                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                  ((short[]) buf[3])[0] = rslt.getShort(3) ;
+                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -11,6 +11,7 @@ namespace GeneXus.Data.NTier
 {
    public interface IDataStoreProvider
    {
+      void execute( int cursor );
       void execute( int cursor, Object[] parms );
       void readNext( int cursor );
       int getStatus( int cursor );
@@ -46,6 +47,12 @@ namespace GeneXus.Data.NTier
       public void dynParam( int cursor, Object[] dynConstraints )
       {
          dynamic[cursor] = (Object[])dynConstraints[0];
+      }
+
+      /* A cursor without parameters (pmovmar1). */
+      public void execute( int cursor )
+      {
+         execute(cursor, null);
       }
 
       public void execute( int cursor, Object[] parms )

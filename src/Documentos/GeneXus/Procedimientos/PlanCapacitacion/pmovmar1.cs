@@ -650,4 +650,93 @@ namespace GeneXus.Programs {
 		private int aP2_x ;
 	}
 
+
+	public class pmovmar1__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				new ForEachCursor(def[0])
+				,new UpdateCursor(def[1])
+				,new ForEachCursor(def[2])
+				,new ForEachCursor(def[3])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP00362;
+				prmP00362 = new Object[] {
+				};
+				Object[] prmP00363;
+				prmP00363 = new Object[] {
+				new ParDef("@ConOrdinal",GXType.Int16,4,0){Nullable=true} ,
+				new ParDef("@ConId",GXType.Int16,4,0)
+				};
+				Object[] prmP00364;
+				prmP00364 = new Object[] {
+				};
+				Object[] prmP00365;
+				prmP00365 = new Object[] {
+				new ParDef("@AV10ConId",GXType.Int16,4,0)
+				};
+				def= new CursorDef[] {
+					new CursorDef("P00362", "SELECT [ConId], [ConOrdinal] FROM [Concept] WITH (UPDLOCK) ORDER BY [ConId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00362,1, GxCacheFrequency.OFF ,true,false )
+					,new CursorDef("P00363", "UPDATE [Concept] SET [ConOrdinal]=@ConOrdinal  WHERE [ConId] = @ConId", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00363)
+					,new CursorDef("P00364", "SELECT [HMConCLT], [HMConDiaFa], [HMConHENoc], [HMConHExtr], [HMConHNoc], [HMConHNor], [HMConHsFal], [HMConJorna], [HMConMLT], [HMConDPT], [HMConHDE], [HMId] FROM [HorMarca] WITH (NOLOCK) ORDER BY [HMId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00364,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P00365", "SELECT [ConId], [ConOrdinal] FROM [Concept] WITH (NOLOCK) WHERE [ConId] = @AV10ConId ORDER BY [ConId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00365,1, GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					return;
+				case 2 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((short[]) buf[2])[0] = rslt.getShort(2);
+					((bool[]) buf[3])[0] = rslt.wasNull(2);
+					((short[]) buf[4])[0] = rslt.getShort(3);
+					((bool[]) buf[5])[0] = rslt.wasNull(3);
+					((short[]) buf[6])[0] = rslt.getShort(4);
+					((bool[]) buf[7])[0] = rslt.wasNull(4);
+					((short[]) buf[8])[0] = rslt.getShort(5);
+					((bool[]) buf[9])[0] = rslt.wasNull(5);
+					((short[]) buf[10])[0] = rslt.getShort(6);
+					((bool[]) buf[11])[0] = rslt.wasNull(6);
+					((short[]) buf[12])[0] = rslt.getShort(7);
+					((bool[]) buf[13])[0] = rslt.wasNull(7);
+					((short[]) buf[14])[0] = rslt.getShort(8);
+					((bool[]) buf[15])[0] = rslt.wasNull(8);
+					((short[]) buf[16])[0] = rslt.getShort(9);
+					((bool[]) buf[17])[0] = rslt.wasNull(9);
+					((short[]) buf[18])[0] = rslt.getShort(10);
+					((bool[]) buf[19])[0] = rslt.wasNull(10);
+					((short[]) buf[20])[0] = rslt.getShort(11);
+					((bool[]) buf[21])[0] = rslt.wasNull(11);
+					((short[]) buf[22])[0] = rslt.getShort(12);
+					return;
+				case 3 :
+					((short[]) buf[0])[0] = rslt.getShort(1);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					return;
+			}
+		}
+
+	}
+
 }

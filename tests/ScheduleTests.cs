@@ -207,6 +207,7 @@ namespace GenteAG.Tests
             "INSERT INTO FunAtrCo (FunAId, AtrCCod, AtrCDes) VALUES (2, 'MAN', 'Manana')",
             "INSERT INTO FunAtrCo (FunAId, AtrCCod, AtrCDes) VALUES (2, 'TAR', 'Tarde')",
             "INSERT INTO Supervi1 (SupFunId, SupFunAId, SupA) VALUES (1, 2, 'MAN')",
+            "INSERT INTO Supervi1 (SupFunId, SupFunAId, SupA) VALUES (1, 2, 'TAR')",
             "INSERT INTO Supervi1 (SupFunId, SupFunAId, SupA) VALUES (5, 2, 'MAN')",
             "INSERT INTO Supervi1 (SupFunId, SupFunAId, SupA) VALUES (5, 2, 'TAR')",
             "INSERT INTO Supervis (FunId, SaGHId) VALUES (1, 'G1')");
@@ -214,14 +215,15 @@ namespace GenteAG.Tests
          GeneXus.Utils.GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> funcs;
          new funidessupervisor(context).execute(1, "MA", out es, out funcs);
          Assert.Equal("S", es);
-         Assert.Equal(new[] { "1 Jefe Ana  0", "2 Perez Juan MAN 1", "3 Gomez Luis MAN 0" }, new[] { 1, 2, 3 }.Select(n => funcs.Item(n)).Select(f => f.gxTpr_Funid + " " + f.gxTpr_Funapenom + " " + f.gxTpr_Funavalor + " " + f.gxTpr_Funordpmov));
+         /* the supervisor once, though he supervises two values */
+         Assert.Equal(new[] { "1 Jefe Ana  0", "2 Perez Juan MAN 1", "3 Gomez Luis MAN 0", "4 Otro Pedro TAR 0" }, Enumerable.Range(1, funcs.Count).Select(n => funcs.Item(n)).Select(f => f.gxTpr_Funid + " " + f.gxTpr_Funapenom + " " + f.gxTpr_Funavalor + " " + f.gxTpr_Funordpmov));
          new funidessupervisor(context).execute(2, "MA", out es, out funcs);
          Assert.Equal(new object[] { "N", 0 }, new object[] { es, funcs.Count });
 
          string supervisa;
          new supervisaturno(context).execute("MAN", 2, 2, out supervisa);
          Assert.Equal("S", supervisa);
-         new supervisaturno(context).execute("TAR", 2, 2, out supervisa);
+         new supervisaturno(context).execute("NOC", 2, 2, out supervisa);
          Assert.Equal("N", supervisa);
          new supervisaturno(context).execute("G1", 1, 0, out supervisa);
          Assert.Equal("S", supervisa);

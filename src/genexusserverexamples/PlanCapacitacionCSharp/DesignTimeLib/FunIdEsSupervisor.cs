@@ -184,7 +184,8 @@ namespace GeneXus.Programs
          GXt_char2 = "";
          new pgetfunapenom(context ).execute(  AV10FunId, out  GXt_char2) ;
          AV15SDTFuncSupervisadosItem.gxTpr_Funapenom = GXt_char2;
-         AV14SDTFuncSupervisados.Add(AV15SDTFuncSupervisadosItem, 0);
+         if ( AV14SDTFuncSupervisados.Count == 0 )
+            AV14SDTFuncSupervisados.Add(AV15SDTFuncSupervisadosItem, 0);
          /* Using cursor P00734 */
          pr_default.execute(2, new Object[] {AV11FunAId, AV12FunAValor});
          while ( (pr_default.getStatus(2) != 101) )

@@ -25,7 +25,7 @@ namespace GeneXus.Programs {
          returnInSub = false;
          AV35error = "N";
          AssignAttri("", false, "AV35error", AV35error);
-         GxWebStd.gx_hidden_field( context, "gxhash_vERROR", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV35error, ""))));
+         GxWebStd.gx_hidden_field( context, "gxhash_vERROR", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV35error, "")), context));
          if ( (DateTime.MinValue==AV37Fecha) )
          {
             GX_msglist.addItem("Debe indicar una fecha");
@@ -33,7 +33,7 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "AV68MarDiaSemana", AV68MarDiaSemana);
             AV35error = "S";
             AssignAttri("", false, "AV35error", AV35error);
-            GxWebStd.gx_hidden_field( context, "gxhash_vERROR", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV35error, ""))));
+            GxWebStd.gx_hidden_field( context, "gxhash_vERROR", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV35error, "")), context));
          }
          else
          {
@@ -89,7 +89,7 @@ namespace GeneXus.Programs {
          AssignProp("", false, edtavBtnpegar_Internalname, "SrcSet", context.GetImageSrcSet( AV27btnPegar), true);
          AV88par = false;
          AssignAttri("", false, "AV88par", AV88par);
-         GxWebStd.gx_boolean_hidden_field( context, "gxhash_vPAR", GetSecureSignedToken( "", AV88par));
+         GxWebStd.gx_hidden_field( context, "gxhash_vPAR", GetSecureSignedToken( "", AV88par, context));
          if ( ! AV140hayOrden )
          {
             edtavFunordpmov_Visible = 0;

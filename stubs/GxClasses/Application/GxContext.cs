@@ -11,7 +11,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
-   public interface IGxContext
+   public partial interface IGxContext
    {
       int Gx_err { get; set; }
       LocalUtil localUtil { get; }
@@ -21,14 +21,14 @@ namespace GeneXus.Application
       void SetSubmitInitialConfig( IGxContext context );
       void CloseConnections( );
       int FileExists( string fileName );
-      msglist GX_msglist { get; }
+      msglist GX_msglist { get; set; }
       List<GxDataStore> DataStores { get; }
       IGxDataStore GetDataStore( string id );
       void CommitDataStores( string callerName, IDataStoreProvider provider );
       string GetMessage( string id, string language );
    }
 
-   public class GxContext : IGxContext
+   public partial class GxContext : IGxContext
    {
       string theme;
       IGxSession session;
@@ -52,9 +52,9 @@ namespace GeneXus.Application
       /* A submitted copy runs with the caller's session. */
       public void SetSubmitInitialConfig( IGxContext context ) { session = context.GetSession(); }
 
-      public msglist GX_msglist { get; } = new msglist();
+      public msglist GX_msglist { get; set; } = new msglist();
 
-      public List<GxDataStore> DataStores { get; } = new List<GxDataStore>();
+      public List<GxDataStore> DataStores { get; private set; } = new List<GxDataStore>();
 
       /* The context's store of that name, made on first use. */
       public IGxDataStore GetDataStore( string id )
@@ -83,6 +83,8 @@ namespace GeneXus.Application
 
       static readonly Dictionary<string, string> messages = new Dictionary<string, string> {
          { "GXM_noupdate", "No se pudo actualizar el registro" },
+         { "GXM_badnum", "Número inválido" },
+         { "GXM_faildate", "Fecha inválida en el campo {0}" },
       };
 
       public string GetMessage( string id, string language )

@@ -9,5 +9,10 @@ namespace GeneXus.Utils
       {
          Console.Error.WriteLine(source + ": " + e);
       }
+
+      public static void WriteLog( string message ) { Console.Error.WriteLine(message); }
+
+      /* A color as 0xRRGGBB (GeneXus colors, see IGxContext.BuildHTMLColor). */
+      public static int RGB( int red, int green, int blue ) { return (red << 16) | (green << 8) | blue; }
    }
 }

@@ -26,6 +26,8 @@ namespace GeneXus.Utils
 
       public void Clear( ) { items.Clear(); }
 
+      public T Item( int i ) { return items[i - 1]; }
+
       /* The i-th item (1-based) as text. */
       public string GetString( int i ) { return GxUserType.ToText(items[i - 1]); }
 

@@ -48,6 +48,46 @@ namespace GeneXus.Utils
          return value.ToString("dd/MM/yy", CultureInfo.InvariantCulture);
       }
 
+      /* Text to number with the given decimal and thousands separators; 0 when it is not a number. */
+      public decimal CToN( string s, string decimalPoint, string thousands )
+      {
+         s = StringUtil.Trim(s);
+         if ( !string.IsNullOrEmpty(thousands) )
+            s = s.Replace(thousands, "");
+         return NumberUtil.Val(s, decimalPoint);
+      }
+
+      static readonly string[] dateFormats = { "dd/MM/yy", "d/M/yy", "dd/MM/yyyy", "d/M/yyyy" };
+
+      /* Dates are typed and shown as day/month/year (the KB's format, whatever format number the code passes);
+         blanks and "  /  /  " are the empty date. */
+      static bool TryDate( string s, out DateTime d )
+      {
+         d = DateTime.MinValue;
+         s = StringUtil.Trim(s);
+         if ( s.Replace("/", "").Trim() == "" )
+            return true;
+         return DateTime.TryParseExact(s, dateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d);
+      }
+
+      /* 1 when the text is a date (or empty), else 0. */
+      public int VCDate( string s, int dateFormat )
+      {
+         DateTime d;
+         return TryDate(s, out d) ? 1 : 0;
+      }
+
+      public DateTime CToD( string s, int dateFormat )
+      {
+         DateTime d;
+         return TryDate(s, out d) ? d : DateTime.MinValue;
+      }
+
+      public string DToC( DateTime d, int dateFormat, string separator )
+      {
+         return Format(d, "99/99/99").Replace("/", separator);
+      }
+
       public DateTime ParseDateParm( string s )
       {
          DateTime d;

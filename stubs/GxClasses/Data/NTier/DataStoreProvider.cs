@@ -11,6 +11,7 @@ namespace GeneXus.Data.NTier
 {
    public interface IDataStoreProvider
    {
+      void execute( int cursor );
       void execute( int cursor, Object[] parms );
       void readNext( int cursor );
       int getStatus( int cursor );
@@ -47,6 +48,9 @@ namespace GeneXus.Data.NTier
       {
          dynamic[cursor] = (Object[])dynConstraints[0];
       }
+
+      /* A cursor without parameters. */
+      public void execute( int cursor ) { execute(cursor, null); }
 
       public void execute( int cursor, Object[] parms )
       {

@@ -24,7 +24,8 @@ namespace GeneXus.Programs {
             getDataAreaObject().RenderHtmlHeaders();
             getDataAreaObject().RenderHtmlOpenForm();
             getDataAreaObject().RenderHtmlContent();
-            if ( ! context.HttpContext.Response.IsRequestBeingRedirected )
+            /* Not when the events redirected to another page */
+            if ( context.HttpContext.Response.StatusCode == 200 )
             {
                getDataAreaObject().RenderHtmlCloseForm();
                context.WriteHtmlTextNl( "</body>") ;

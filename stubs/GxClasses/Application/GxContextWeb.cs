@@ -154,11 +154,12 @@ namespace GeneXus.Application
 
       public bool WillRedirect( ) { return !string.IsNullOrEmpty(wjLoc); }
 
-      /* 302 to the URL; pop-ups not shown yet go to the next page through the session. */
+      /* 302 to the URL instead of the page written so far; pop-ups not shown yet go to the next page through the session. */
       public void Redirect( string url )
       {
          if ( httpAjaxContext.PopUps.Count > 0 )
             GetSession().Set(PendingPopUps, string.Join("\n", httpAjaxContext.PopUps));
+         HttpContext.Response.ClearContent();
          HttpContext.Response.Redirect(url, false);
       }
 

@@ -65,10 +65,11 @@ namespace GeneXus.Http
 
       protected string GetPar( string name ) { return GetNextPar(); }
 
-      /* A posted value; of a name posted twice (the hidden _EventName and the pressed button) the last non-empty one. */
+      /* A posted value; of a name posted twice (the hidden _EventName and the pressed button) the last non-empty one.
+         Read unvalidated: the page's own state holds markup (SDTs as XML, texts in HTML format). */
       protected string cgiGet( string name )
       {
-         string[] values = context.HttpContext.Request.Form.GetValues(name);
+         string[] values = context.HttpContext.Request.Unvalidated.Form.GetValues(name);
          return values == null ? "" : values.LastOrDefault(v => v != "") ?? "";
       }
 

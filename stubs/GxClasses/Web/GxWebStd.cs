@@ -44,6 +44,8 @@ namespace GeneXus.Utils
          context.WriteHtmlTextNl("<html>");
          context.WriteHtmlTextNl("<head>");
          context.WriteHtmlTextNl("<meta charset=\"utf-8\">");
+         /* The generated page hides its body until the client scripts show it: there are none here. */
+         context.WriteHtmlTextNl("<style>body { opacity: 1 !important; }</style>");
          foreach ( GXMeta m in new[] { meta, metaequiv } )
             foreach ( var item in m.Items )
                context.WriteHtmlTextNl("<meta " + m.Attribute + "=\"" + Enc(item.Key) + "\" content=\"" + Enc(item.Value) + "\">");
@@ -128,7 +130,9 @@ namespace GeneXus.Utils
          1 and 2) and, to come back with the post, a hidden input with its value. Arguments as gx_single_line_edit's. */
       internal static void Edit( IGxContext context, Object[] p )
       {
-         string id = (string)p[0], value = (string)p[1], shown = (string)p[2] == "" ? value : (string)p[2];
+         string id = (string)p[0], value = (string)p[1], tags = (string)p[3];
+         /* The formatted value; a number's may be empty (a zero under a Z picture), a text's empty one means its value. */
+         string shown = (string)p[2] == "" && !tags.Contains("gx.num.") ? value : (string)p[2];
          string style = (string)p[12] + (Convert.ToInt32(p[16]) == 0 ? "display:none;" : "");
          int format = Convert.ToInt32(p[27]);
          if ( Convert.ToInt32(p[17]) != 0 )

@@ -10,21 +10,44 @@ namespace GeneXus.Programs {
    // TEMPORARY: replaced by branch proc
    public class pleecronograma__default : DataStoreHelperBase, IDataStoreHelper
    {
-      public ICursor[] getCursors( ) { return _temp_missing.NoRows(4); }
+      public ICursor[] getCursors( )
+      {
+         return new ICursor[] {
+            new ForEachCursor(new CursorDef("TEMP0", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP1", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP2", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP3", "SELECT 1 WHERE 1 = 0", 0, null))
+         };
+      }
       public void getResults( int cursor , IFieldGetter rslt , Object[] buf ) { }
    }
 
    // TEMPORARY: replaced by branch proc
    public class pmovmar1__default : DataStoreHelperBase, IDataStoreHelper
    {
-      public ICursor[] getCursors( ) { return _temp_missing.NoRows(4); }
+      public ICursor[] getCursors( )
+      {
+         return new ICursor[] {
+            new ForEachCursor(new CursorDef("TEMP0", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP1", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP2", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP3", "SELECT 1 WHERE 1 = 0", 0, null))
+         };
+      }
       public void getResults( int cursor , IFieldGetter rslt , Object[] buf ) { }
    }
 
    // TEMPORARY: replaced by branch proc
    public class pgrabamarcas__default : DataStoreHelperBase, IDataStoreHelper
    {
-      public ICursor[] getCursors( ) { return _temp_missing.NoRows(3); }
+      public ICursor[] getCursors( )
+      {
+         return new ICursor[] {
+            new ForEachCursor(new CursorDef("TEMP0", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP1", "SELECT 1 WHERE 1 = 0", 0, null)),
+            new ForEachCursor(new CursorDef("TEMP2", "SELECT 1 WHERE 1 = 0", 0, null))
+         };
+      }
       public void getResults( int cursor , IFieldGetter rslt , Object[] buf ) { }
    }
 
@@ -35,17 +58,5 @@ namespace GeneXus.Programs {
       public void execute( int aP0_FunId , out string aP1_FunApeNom ) { aP1_FunApeNom = ""; }
       public override void initialize( ) { }
       public override void cleanup( ) { }
-   }
-
-   // TEMPORARY: replaced by branch proc
-   static class _temp_missing
-   {
-      internal static ICursor[] NoRows( int count )
-      {
-         ICursor[] cursors = new ICursor[count];
-         for ( int i = 0 ; i < count ; i++ )
-            cursors[i] = new ForEachCursor(new CursorDef("TEMP" + i, "SELECT 1 WHERE 1 = 0", 0, null));
-         return cursors;
-      }
    }
 }

@@ -15,8 +15,16 @@ namespace GenteAG.Tests
    {
       public static IGxContext Create( int funId, params string[] inserts )
       {
+         string name = Make(GxContext.AppPath("data"), inserts);
+         IGxContext context = new GxContext();
+         context.GetSession().Set("global", new SdtsdtGlobal(context) { gxTpr_Funid = funId, gxTpr_Base = name }.ToXml(false, true, "", ""));
+         return context;
+      }
+
+      /* A new database file in the folder; gives its name. */
+      public static string Make( string folder, params string[] inserts )
+      {
          string name = "t" + Guid.NewGuid().ToString("N");
-         string folder = GxContext.AppPath("data");
          Directory.CreateDirectory(folder);
          using ( SqliteConnection db = new SqliteConnection("Data Source=" + Path.Combine(folder, name + ".db") + ";Version=3") )
          {
@@ -24,9 +32,7 @@ namespace GenteAG.Tests
             using ( SqliteCommand cmd = new SqliteCommand(File.ReadAllText(GxContext.AppPath("schema.sql")) + string.Join(";\n", inserts), db) )
                cmd.ExecuteNonQuery();
          }
-         IGxContext context = new GxContext();
-         context.GetSession().Set("global", new SdtsdtGlobal(context) { gxTpr_Funid = funId, gxTpr_Base = name }.ToXml(false, true, "", ""));
-         return context;
+         return name;
       }
    }
 }

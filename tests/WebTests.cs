@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using GeneXus.Encryption;
@@ -52,13 +54,69 @@ namespace GenteAG.Tests
             byte[] body = Encoding.UTF8.GetBytes(form);
             using ( Stream s = req.GetRequestStream() ) s.Write(body, 0, body.Length);
          }
-         return (HttpWebResponse)req.GetResponse();
+         try
+         {
+            return (HttpWebResponse)req.GetResponse();
+         }
+         catch ( WebException e ) when ( e.Response != null )
+         {
+            return (HttpWebResponse)e.Response;
+         }
       }
 
       public void Dispose( )
       {
          if ( !server.HasExited ) server.Kill();
          server.WaitForExit();
+      }
+   }
+
+   /* A browser on the site: keeps the cookies, follows redirects, posts the page's form with all its fields. */
+   public class Browser
+   {
+      readonly WebServerFixture web;
+      readonly CookieContainer cookies = new CookieContainer();
+      public int Status;
+      public string Page = "";
+
+      public Browser( WebServerFixture web ) { this.web = web; }
+
+      public string Open( string page, string form = null )
+      {
+         using ( HttpWebResponse resp = web.Send(page.TrimStart('/'), form, cookies) )
+         using ( StreamReader body = new StreamReader(resp.GetResponseStream()) )
+         {
+            Status = (int)resp.StatusCode;
+            Page = body.ReadToEnd();
+            if ( Status == 302 && resp.Headers["Location"].TrimStart('/').StartsWith("marcasdia.aspx") )
+               return Open(resp.Headers["Location"]);
+            return Status == 302 ? resp.Headers["Location"] : Page;
+         }
+      }
+
+      /* The signed-in user on a database of the test's: the panel for today. */
+      public string SignIn( int funId, params string[] inserts )
+      {
+         string db = TestDb.Make(Path.Combine(web.Root, "site", "App_Data"), inserts);
+         return Open("signin.aspx", "FunId=" + funId + "&Database=" + db);
+      }
+
+      public string Field( string name )
+      {
+         Match m = Regex.Match(Page, "<input [^>]*name=\"" + Regex.Escape(name) + "\" [^>]*value=\"([^\"]*)\"");
+         return WebUtility.HtmlDecode(m.Groups[1].Value);
+      }
+
+      /* Posts the form with its fields, those named in changes ("name=value") changed. */
+      public string Submit( params string[] changes )
+      {
+         Dictionary<string, string> fields = new Dictionary<string, string>();
+         foreach ( Match m in Regex.Matches(Page, "<input [^>]*name=\"([^\"]*)\" [^>]*value=\"([^\"]*)\"") )
+            fields[WebUtility.HtmlDecode(m.Groups[1].Value)] = WebUtility.HtmlDecode(m.Groups[2].Value);
+         foreach ( string c in changes )
+            fields[c.Substring(0, c.IndexOf('='))] = c.Substring(c.IndexOf('=') + 1);
+         string action = WebUtility.HtmlDecode(Regex.Match(Page, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
+         return Open(action, string.Join("&", fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
       }
    }
 

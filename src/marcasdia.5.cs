@@ -265,6 +265,16 @@ namespace GeneXus.Programs {
             if ( GrdmarcasContainer.GetWrapped() == 1 )
             {
                context.WriteHtmlText( "</table>") ;
+               /* Paging buttons of the grid (GRDMARCASPAGING, dispatched by EVT0W2) */
+               if ( subGrdmarcas_Rows > 0 )
+               {
+                  context.WriteHtmlText( "<div class=\"PagingButtons\">") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"FIRST\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">|&lt;</button>") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"PREV\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">&lt;</button>") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"NEXT\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">&gt;</button>") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"LAST\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">&gt;|</button>") ;
+                  context.WriteHtmlText( "</div>") ;
+               }
                context.WriteHtmlText( "</div>") ;
             }
             GxWebStd.gx_group_end( context);

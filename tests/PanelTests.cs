@@ -91,6 +91,28 @@ namespace GenteAG.Tests
       }
 
       [Fact]
+      public void PagesOfTwoLinesAndTheLinesPerPageKeptForTheNextVisit()
+      {
+         Browser b = new Browser(web);
+         string page = b.SignIn(1, Data(1, 5).Concat(new[] { "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorNu) VALUES ('MarcasDia', 'Lineas', 0, 2)" }).ToArray());
+         Assert.Equal("2", b.Field("vLINEASPORPAGINA"));
+         Func<string> names = () => string.Join(",", Regex.Matches(b.Page, ">EMPLEADO (\\d+)<").Cast<Match>().Select(m => m.Groups[1].Value));
+         Assert.Equal("10,11", names());
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=NEXT");
+         Assert.Equal("12,13", names());
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=NEXT");
+         Assert.Equal("14", names());
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=PREV");
+         Assert.Equal("12,13", names());
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=FIRST");
+         Assert.Equal("10,11", names());
+         b.Submit("_EventName=ERFR.", "vLINEASPORPAGINA=3");
+         b.Open("signin.aspx", "FunId=1&Database=" + Regex.Match(b.Open("signin.aspx"), "<Base>(\\w+)").Groups[1].Value);
+         Assert.Equal("3", b.Field("vLINEASPORPAGINA"));
+         Assert.Equal("10,11,12", names());
+      }
+
+      [Fact]
       public void ThePanelRefusesAVisitWithoutKeyOrWithAnAlteredQuery()
       {
          Browser b = new Browser(web);

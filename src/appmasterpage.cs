@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Utils;
@@ -17,13 +18,26 @@ namespace GeneXus.Programs {
          /* An Ajax call, or a request the page refused (403), has been answered */
          if ( ( gxajaxcallmode == 0 ) && ( context.HttpContext.Response.StatusCode == 200 ) )
          {
+            /* An event that refreshes the grid itself (as an Ajax event would) gives the page's content */
+            sEvtContent = "";
             if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
             {
+               TextWriter output = context.HttpContext.Response.Output;
+               context.HttpContext.Response.Output = new StringWriter();
                getDataAreaObject().DispatchEvents();
+               sEvtContent = context.HttpContext.Response.Output.ToString();
+               context.HttpContext.Response.Output = output;
             }
             getDataAreaObject().RenderHtmlHeaders();
             getDataAreaObject().RenderHtmlOpenForm();
-            getDataAreaObject().RenderHtmlContent();
+            if ( String.IsNullOrEmpty(sEvtContent) )
+            {
+               getDataAreaObject().RenderHtmlContent();
+            }
+            else
+            {
+               context.WriteHtmlText( "<div class=\"gx-ct-body\">"+sEvtContent+"</div>") ;
+            }
             /* Not when the events redirected to another page */
             if ( context.HttpContext.Response.StatusCode == 200 )
             {
@@ -39,6 +53,7 @@ namespace GeneXus.Programs {
       }
 
       private short gxajaxcallmode ;
+      private string sEvtContent ;
    }
 
 }

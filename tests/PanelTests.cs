@@ -106,7 +106,9 @@ namespace GenteAG.Tests
          Assert.Equal("12,13", names());
          b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=FIRST");
          Assert.Equal("10,11", names());
-         b.Submit("_EventName=ERFR.", "vLINEASPORPAGINA=3");
+         b.Submit("_EventName=EVLINEASPORPAGINA.CONTROLVALUECHANGED.", "vLINEASPORPAGINA=3");
+         Assert.Equal("10,11,12", names());
+         Assert.Equal(new[] { 1, 1 }, new[] { Regex.Matches(b.Page, "<form ").Count, Regex.Matches(b.Page, "id=\"vFECHA\"").Count });
          b.Open("signin.aspx", "FunId=1&Database=" + Regex.Match(b.Open("signin.aspx"), "<Base>(\\w+)").Groups[1].Value);
          Assert.Equal("3", b.Field("vLINEASPORPAGINA"));
          Assert.Equal("10,11,12", names());

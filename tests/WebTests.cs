@@ -78,6 +78,7 @@ namespace GenteAG.Tests
       readonly CookieContainer cookies = new CookieContainer();
       public int Status;
       public string Page = "";
+      public string Db;
 
       public Browser( WebServerFixture web ) { this.web = web; }
 
@@ -97,8 +98,20 @@ namespace GenteAG.Tests
       /* The signed-in user on a database of the test's: the panel for today. */
       public string SignIn( int funId, params string[] inserts )
       {
-         string db = TestDb.Make(Path.Combine(web.Root, "site", "App_Data"), inserts);
-         return Open("signin.aspx", "FunId=" + funId + "&Database=" + db);
+         Db = TestDb.Make(Path.Combine(web.Root, "site", "App_Data"), inserts);
+         return Open("signin.aspx", "FunId=" + funId + "&Database=" + Db);
+      }
+
+      /* The parameters of a URL the site built ("page.aspx?query"): the query decrypted with this browser's session
+         key, the page name at its start and the checksum at its end checked. */
+      public string[] Params( string url )
+      {
+         string page = url.Substring(0, url.IndexOf('?')), text;
+         page = page.Substring(page.LastIndexOf('/') + 1);
+         text = Crypto.UriDecrypt64(url.Substring(url.IndexOf('?') + 1), Crypto.Decrypt64(cookies.GetCookies(new Uri(web.Url))["GX_SESSION_ID"].Value, web.Setting("ServerKey")));
+         Assert.StartsWith(page, text);
+         Assert.Equal(Crypto.CheckSum(text.Substring(0, text.Length - 6), 6), text.Substring(text.Length - 6));
+         return text.Substring(page.Length, text.Length - 6 - page.Length).Split(',').Select(WebUtility.UrlDecode).ToArray();
       }
 
       public string Field( string name )

@@ -1,6 +1,7 @@
 // Stand-in for the GeneXus runtime (GxClasses): the web side of the execution context (request, response, cookies,
 // page output, redirection, pop-ups, images), written from its callers in src/ (the web panel marcasdia).
-// Pages are written whole as plain HTML: no client scripts, no Ajax responses (PLAN.md 3 and 6).
+// Pages are written whole as plain HTML: no GeneXus client scripts (only the page's own), no Ajax responses (PLAN.md 3
+// and 6).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -128,9 +129,11 @@ namespace GeneXus.Application
       public void skipLines( int lines ) { HttpContext.Response.Write(new string('\n', lines)); }
       public void CloseHtmlHeader( ) { WriteHtmlTextNl("</head>"); }
 
-      /* No client scripts in this stand-in: the pages work as plain HTML forms. */
+      /* A script the site holds (the panel's own); GeneXus's client scripts are not in it: the pages work as plain forms. */
       public void AddJavascriptSource( string file, string query, bool userDefined, bool isInlined )
       {
+         if ( System.IO.File.Exists(AppPath(file)) )
+            WriteHtmlTextNl("<script src=\"" + HttpUtility.HtmlAttributeEncode(file + query) + "\"></script>");
       }
 
       /* 0xRRGGBB as #RRGGBB; a negative color is none. */
@@ -165,7 +168,12 @@ namespace GeneXus.Application
 
       /* The page offers a link to the URL (SendServerCommands writes it); no values come back. */
       public void PopUp( string url, Object[] returnParms ) { httpAjaxContext.PopUps.Add(url); }
-      public void NewWindow( GXWindow window ) { httpAjaxContext.PopUps.Add(window.Url); }
+
+      /* A link that opens the window with its size (the URL, a space, then the window.open features). */
+      public void NewWindow( GXWindow window )
+      {
+         httpAjaxContext.PopUps.Add(window.Url + " width=" + window.Width + ",height=" + window.Height);
+      }
 
       /* Pop-ups of a page that redirected here. */
       internal IEnumerable<string> TakePendingPopUps( )

@@ -170,13 +170,15 @@ namespace GeneXus.Http
       {
       }
 
-      /* Links to the pop-ups and windows the events opened (here or on the page that redirected here). */
+      /* Links to the pop-ups and windows the events opened (here or on the page that redirected here); a window of a
+         given size ("url features") opens with window.open. */
       protected void SendServerCommands( )
       {
-         foreach ( string url in ((GxContext)context).TakePendingPopUps().Concat(context.httpAjaxContext.PopUps) )
+         foreach ( string popUp in ((GxContext)context).TakePendingPopUps().Concat(context.httpAjaxContext.PopUps) )
          {
-            string page = url.Split('?')[0];
-            context.WriteHtmlTextNl("<p class=\"gx-popup\"><a href=\"" + HttpUtility.HtmlAttributeEncode(url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(page) + "</a></p>");
+            string url = popUp.Split(' ')[0], page = url.Split('?')[0], features = popUp.Substring(url.Length).Trim();
+            string open = features == "" ? "" : " onclick=\"window.open(this.href, '', '" + features + "'); return false;\"";
+            context.WriteHtmlTextNl("<p class=\"gx-popup\"><a href=\"" + HttpUtility.HtmlAttributeEncode(url) + "\" target=\"_blank\"" + open + ">" + HttpUtility.HtmlEncode(page) + "</a></p>");
          }
       }
 

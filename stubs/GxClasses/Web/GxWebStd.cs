@@ -1,8 +1,9 @@
 // Stand-in for the GeneXus runtime (GxClasses): GxWebStd, the HTML writer of the generated web objects, written from
 // its callers in src/ (the web panel marcasdia). Plain HTML, no client scripts: a control that fires a server event
 // (the event its event code names, e.g. 'E\'PEGAR\'.0003') posts the form with "_EventName" set to it: a button or an
-// image is a submit button named _EventName, an edit field submits the form when it changes. Hidden values are kept
-// in the context and written once, inside the form (GXHttpHandler.SendState).
+// image is a submit button named _EventName, an edit field submits the form when it changes; an image whose event is
+// a function of the page's own script ('e240w2_client') is a button that calls it with its grid row. Hidden values are
+// kept in the context and written once, inside the form (GXHttpHandler.SendState).
 using System;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -21,6 +22,12 @@ namespace GeneXus.Utils
          Match m = Regex.Match(eventJsCode ?? "", @"^'[^']*',\s*\w+\s*,\s*'(.*)'$");
          string evt = m.Success ? m.Groups[1].Value.Replace("\\'", "'") : "";
          return evt.StartsWith("E") ? evt : "";
+      }
+
+      /* The client event (a function of the page's script, e.g. 'e240w2_client') of a control's event code, "" if none. */
+      static string ClientEvent( string eventJsCode )
+      {
+         return Regex.Match(eventJsCode ?? "", @"^'[^']*',\s*\w+\s*,\s*'(\w+_client)'$").Groups[1].Value;
       }
 
       public static void gx_hidden_field( IGxContext context, string name, string value )
@@ -169,9 +176,12 @@ namespace GeneXus.Utils
          string id = (string)p[0], tooltip = (string)p[9] == "" ? (string)p[8] : (string)p[9];
          string img = "<img id=\"" + Enc(id) + "\" src=\"" + Enc((string)p[1]) + "\" alt=\"" + Enc(tooltip) + "\" title=\"" + Enc(tooltip)
             + "\" class=\"" + Enc((string)p[22]) + "\" style=\"" + Enc((string)p[21]) + "\"/>";
-         string evt = ServerEvent((string)p[20]);
+         string evt = ServerEvent((string)p[20]), client = ClientEvent((string)p[20]);
          if ( evt != "" && Convert.ToInt32(p[7]) != 0 )
             img = "<button type=\"submit\" name=\"_EventName\" value=\"" + Enc(evt) + "\" title=\"" + Enc(tooltip) + "\">" + img + "</button>";
+         /* a client event: the page's script function, called with the grid row of the control ("vX_0003") */
+         else if ( client != "" && Convert.ToInt32(p[7]) != 0 )
+            img = "<button type=\"button\" onclick=\"" + client + "('" + Regex.Match(id, @"(?<=_)\d{4}$").Value + "')\" title=\"" + Enc(tooltip) + "\">" + img + "</button>";
          context.WriteHtmlText(img);
       }
 

@@ -1,5 +1,4 @@
 // Stand-in for the GeneXus runtime (GxClasses): base class of the generated procedures, written from its callers in src/.
-using System;
 using System.Globalization;
 using System.Threading;
 using GeneXus.Application;

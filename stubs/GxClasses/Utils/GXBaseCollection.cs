@@ -60,19 +60,6 @@ namespace GeneXus.Utils
          return ToElement(string.IsNullOrEmpty(name) ? itemName + "s" : name, sNameSpace).ToString(SaveOptions.DisableFormatting);
       }
 
-      public bool FromXml( string xml, object messages, string name, string sNameSpace )
-      {
-         try
-         {
-            Load(XElement.Parse(xml));
-            return true;
-         }
-         catch ( System.Xml.XmlException )
-         {
-            return false;
-         }
-      }
-
       public XElement ToElement( string name, string sNameSpace )
       {
          XNamespace ns = string.IsNullOrEmpty(sNameSpace) ? nameSpace ?? "" : sNameSpace;

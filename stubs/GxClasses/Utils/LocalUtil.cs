@@ -36,10 +36,6 @@ namespace GeneXus.Utils
          return text;
       }
 
-      public string Format( short value, string picture ) { return Format((decimal)value, picture); }
-      public string Format( int value, string picture ) { return Format((decimal)value, picture); }
-      public string Format( long value, string picture ) { return Format((decimal)value, picture); }
-
       /* "99/99/99" is day/month/year; the empty date shows as blanks. */
       public string Format( DateTime value, string picture )
       {

@@ -58,7 +58,6 @@ namespace GeneXus.Utils
       }
 
       public static string LTrimStr( decimal value, int length, int decimals ) { return LTrim(Str(value, length, decimals)); }
-      public static string LTrimStr( double value, int length, int decimals ) { return LTrimStr((decimal)value, length, decimals); }
       public static string LTrimStr( long value, int length, int decimals ) { return LTrimStr((decimal)value, length, decimals); }
       public static string NToC( decimal value, int length, int decimals, string decimalPoint, string thousands )
       {

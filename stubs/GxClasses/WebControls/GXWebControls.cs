@@ -17,7 +17,7 @@ namespace GeneXus.WebControls
       public string Background { get; set; } = "";
       public int Textcolor { get; set; }
       public int Backcolor { get; set; }
-      public string Class { get; set; } = "";
+      public string Class { get; } = "";
       public string Internalname { get; set; } = "";
       public GxSimpleCollection<string> Jscriptsrc { get; } = new GxSimpleCollection<string>();
    }

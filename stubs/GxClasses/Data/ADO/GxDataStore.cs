@@ -4,7 +4,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using GeneXus.Application;
 using Mono.Data.Sqlite;
 
@@ -12,7 +11,6 @@ namespace GeneXus.Data
 {
    public interface IGxDataStore
    {
-      string Id { get; }
       GeneXus.Data.ADO.GxSmartCacheProvider SmartCacheProvider { get; }
    }
 }

@@ -3,7 +3,6 @@
 using System;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data;
 
 namespace GeneXus.Data
 {
@@ -45,12 +44,10 @@ namespace GeneXus.Data.NTier
       /* An update, insert or delete cursor. */
       public CursorDef( string name, string stmt, int errMask, Object[] parms )
       {
-         Name = name;
          Stmt = stmt;
          Parms = Array.ConvertAll(parms ?? new Object[0], p => (ParDef)p);
       }
 
-      public string Name { get; private set; }
       public string Stmt { get; private set; }
       public ParDef[] Parms { get; private set; }
    }

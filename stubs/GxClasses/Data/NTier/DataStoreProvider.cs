@@ -96,7 +96,5 @@ namespace GeneXus.Data.NTier
       public int getStatus( int cursor ) { return status[cursor]; }
 
       public void close( int cursor ) { rows[cursor] = null; }
-
-      public void commit( ) { DataStore.Commit(); }
    }
 }

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Utils;
 using Mono.Data.Sqlite;

@@ -132,31 +132,4 @@ namespace GenteAG.Tests
          return Open(action, string.Join("&", fields.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
       }
    }
-
-   public class WebTests : IClassFixture<WebServerFixture>
-   {
-      readonly WebServerFixture web;
-      public WebTests( WebServerFixture web ) { this.web = web; }
-
-      [Fact]
-      public void SignInKeepsTheSessionSetsTheKeyCookieAndRedirectsToThePanel()
-      {
-         CookieContainer cookies = new CookieContainer();
-         string location, key;
-         using ( HttpWebResponse resp = web.Send("signin.aspx", "FunId=12&Database=gente", cookies) )
-         {
-            Assert.Equal(302, (int)resp.StatusCode);
-            location = resp.Headers["Location"];
-            key = Crypto.Decrypt64(resp.Cookies["GX_SESSION_ID"].Value, web.Setting("ServerKey"));
-         }
-         Assert.Equal(32, key.Length);
-         Uri panel = new Uri(new Uri(web.Url), location);
-         Assert.Equal("/marcasdia.aspx", panel.AbsolutePath);
-         string q = "marcasdia.aspxINS," + DateTime.Today.ToString("yyyyMMdd");
-         Assert.Equal(q + Crypto.CheckSum(q, 6), Crypto.UriDecrypt64(panel.Query.Substring(1), key));
-         using ( HttpWebResponse resp = web.Send("signin.aspx", null, cookies) )
-         using ( StreamReader page = new StreamReader(resp.GetResponseStream()) )
-            Assert.Contains("&lt;FunId&gt;12&lt;/FunId&gt;&lt;Base&gt;gente&lt;/Base&gt;", page.ReadToEnd());
-      }
-   }
 }

@@ -147,6 +147,11 @@ namespace GenteAG.Tests
          r = Calc(context, 1, s, 8, 20, 0, 0);
          Assert.Equal(new decimal[] { 9, 0, 1, 1, 0, 0, 0, 0 }, Hours(r));
          Assert.Equal("AVISO: Marcó más horas que las que se le liquidarán", Notes(r.gxTpr_Avisos));
+         /* with a 1 h unpaid break, an hour late is an hour missing */
+         s.gxTpr_Hmdnduracion = 1;
+         r = Calc(context, 1, s, 9, 17, 0, 0);
+         Assert.Equal(new decimal[] { 7, 0, 0, 0, 1, 1, 1, 1 }, Hours(r));
+         s.gxTpr_Hmdnduracion = 0;
          r = Calc(context, 1, s, 0, 0, 0, 0);
          Assert.Equal(new object[] { (short)1, (short)0, 9m }, new object[] { r.gxTpr_Mardiafaltado, r.gxTpr_Marjornaltra, r.gxTpr_Marhsfaltadas });
          r = Calc(context, 1, s, 8, 0, 0, 0);

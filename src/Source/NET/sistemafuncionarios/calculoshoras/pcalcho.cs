@@ -842,7 +842,7 @@ namespace GeneXus.Programs {
                      AV60SDTCronograma.gxTpr_Hmredhnoc = GXt_int68;
                      AV46MarHsNocturnas = GXt_decimal67;
                   }
-                  AV45MarHsFaltadas = (decimal)(AV8MarHIng1-AV60SDTCronograma.gxTpr_Hmhing1+AV60SDTCronograma.gxTpr_Hmhsal1-AV9MarHSal1-AV60SDTCronograma.gxTpr_Hmdnduracion);
+                  AV45MarHsFaltadas = (decimal)(AV8MarHIng1-AV60SDTCronograma.gxTpr_Hmhing1+AV60SDTCronograma.gxTpr_Hmhsal1-AV9MarHSal1);
                   Gx_msg = "AVISO: No cumplió el horario";
                   AV14sdtCalculoHoras.gxTpr_Avisos.Add(Gx_msg, 0);
                }
@@ -880,7 +880,7 @@ namespace GeneXus.Programs {
                      AV60SDTCronograma.gxTpr_Hmredhnoc = GXt_int68;
                      AV46MarHsNocturnas = GXt_decimal67;
                   }
-                  AV45MarHsFaltadas = (decimal)(AV60SDTCronograma.gxTpr_Hmhsal1-AV9MarHSal1-AV60SDTCronograma.gxTpr_Hmdnduracion);
+                  AV45MarHsFaltadas = (decimal)(AV60SDTCronograma.gxTpr_Hmhsal1-AV9MarHSal1);
                   Gx_msg = "AVISO: No cumplió el horario";
                   AV14sdtCalculoHoras.gxTpr_Avisos.Add(Gx_msg, 0);
                }
@@ -918,7 +918,7 @@ namespace GeneXus.Programs {
                      AV60SDTCronograma.gxTpr_Hmredhnoc = GXt_int68;
                      AV46MarHsNocturnas = GXt_decimal67;
                   }
-                  AV45MarHsFaltadas = (decimal)(AV8MarHIng1-AV60SDTCronograma.gxTpr_Hmhing1-AV60SDTCronograma.gxTpr_Hmdnduracion);
+                  AV45MarHsFaltadas = (decimal)(AV8MarHIng1-AV60SDTCronograma.gxTpr_Hmhing1);
                   Gx_msg = "AVISO: Entró después de la hora de entrada y salió después de la hora de salida";
                   AV14sdtCalculoHoras.gxTpr_Avisos.Add(Gx_msg, 0);
                }

@@ -171,6 +171,11 @@ namespace GenteAG.Tests
          r = Calc(context, 2, s, 8.15m, 12, 13.15m, 17);
          Assert.Equal(new decimal[] { 7.30m, 0, 0, 0, 0.30m, 2, 0.30m, 1 }, Hours(r));
          Assert.Equal("AVISO: No cumplió el horario", Notes(r.gxTpr_Avisos));
+         /* an hour of allowed overtime before the shift does not turn into missing hours */
+         s.gxTpr_Hmhsextantes = "S"; s.gxTpr_Hmhsextcumplio = 1;
+         r = Calc(context, 2, s, 7, 15, 0, 0);
+         Assert.Equal(new decimal[] { 7, 0, 1, 0, 1, 0, 0, 0 }, Hours(r));
+         s.gxTpr_Hmhsextantes = ""; s.gxTpr_Hmhsextcumplio = 0;
          r = Calc(context, 2, s, 8, 12, 13, 18.30m);
          Assert.Equal(new decimal[] { 8, 0, 1, 0, 0, 0, 0, 0 }, Hours(r));
          Assert.Equal("", Notes(r.gxTpr_Avisos));

@@ -1973,6 +1973,7 @@ namespace GeneXus.Programs {
                      AV59Sal = AV60SDTCronograma.gxTpr_Hmhsal2;
                   }
                   AV47MarHsNormales = (decimal)(AV59Sal-AV68Ent);
+                  AV45MarHsFaltadas = (decimal)(AV60SDTCronograma.gxTpr_Hmhsal1-AV60SDTCronograma.gxTpr_Hmhing1+AV60SDTCronograma.gxTpr_Hmhsal2-AV60SDTCronograma.gxTpr_Hmhing2-(AV59Sal-AV68Ent));
                   /* Execute user subroutine: 'CalcNoc' */
                   S111 ();
                   if ( returnInSub )
@@ -2077,7 +2078,6 @@ namespace GeneXus.Programs {
                   }
                   Gx_msg = "AVISO: No marcó el descanso. Llegó tarde o se retiró antes";
                   AV14sdtCalculoHoras.gxTpr_Avisos.Add(Gx_msg, 0);
-                  AV45MarHsFaltadas = (decimal)(AV60SDTCronograma.gxTpr_Hmhsal1-AV60SDTCronograma.gxTpr_Hmhing1+AV60SDTCronograma.gxTpr_Hmhsal2-AV60SDTCronograma.gxTpr_Hmhing2-(AV59Sal-AV68Ent));
                }
             }
             else if ( ( ( AV60SDTCronograma.gxTpr_Hmhing2 != Convert.ToDecimal( 0 )) || ( AV60SDTCronograma.gxTpr_Hmhsal2 != Convert.ToDecimal( 0 )) ) && ( ( AV10MarHIng2 != Convert.ToDecimal( 0 )) || ( AV11MarHSal2 != Convert.ToDecimal( 0 )) ) )

@@ -94,24 +94,33 @@ namespace GenteAG.Tests
       public void PagesOfTwoLinesAndTheLinesPerPageKeptForTheNextVisit()
       {
          Browser b = new Browser(web);
-         string page = b.SignIn(1, Data(1, 5).Concat(new[] { "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorNu) VALUES ('MarcasDia', 'Lineas', 0, 2)" }).ToArray());
+         string page = b.SignIn(1, Data(1, 6).Concat(new[] { "INSERT INTO Parametr (ParTabla, ParParamet, ParIndice, ParValorNu) VALUES ('MarcasDia', 'Lineas', 0, 2)" }).ToArray());
          Assert.Equal("2", b.Field("vLINEASPORPAGINA"));
          Func<string> names = () => string.Join(",", Regex.Matches(b.Page, ">EMPLEADO (\\d+)<").Cast<Match>().Select(m => m.Groups[1].Value));
          Assert.Equal("10,11", names());
          b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=NEXT");
          Assert.Equal("12,13", names());
          b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=NEXT");
-         Assert.Equal("14", names());
+         Assert.Equal("14,15", names());
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=PREV");
+         Assert.Equal("12,13", names());
+         /* the last page alone, whether the rows fill it (6 at 2) or not (6 at 4), and the page before it */
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=LAST");
+         Assert.Equal("14,15", names());
          b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=PREV");
          Assert.Equal("12,13", names());
          b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=FIRST");
          Assert.Equal("10,11", names());
-         b.Submit("_EventName=EVLINEASPORPAGINA.CONTROLVALUECHANGED.", "vLINEASPORPAGINA=3");
-         Assert.Equal("10,11,12", names());
+         b.Submit("_EventName=EVLINEASPORPAGINA.CONTROLVALUECHANGED.", "vLINEASPORPAGINA=4");
+         Assert.Equal("10,11,12,13", names());
          Assert.Equal(new[] { 1, 1 }, new[] { Regex.Matches(b.Page, "<form ").Count, Regex.Matches(b.Page, "id=\"vFECHA\"").Count });
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=LAST");
+         Assert.Equal("14,15", names());
+         b.Submit("_EventName=EGRDMARCASPAGING.", "GRDMARCASPAGING=PREV");
+         Assert.Equal("10,11,12,13", names());
          b.Open("signin.aspx", "FunId=1&Database=" + Regex.Match(b.Open("signin.aspx"), "<Base>(\\w+)").Groups[1].Value);
-         Assert.Equal("3", b.Field("vLINEASPORPAGINA"));
-         Assert.Equal("10,11,12", names());
+         Assert.Equal("4", b.Field("vLINEASPORPAGINA"));
+         Assert.Equal("10,11,12,13", names());
       }
 
       [Fact]

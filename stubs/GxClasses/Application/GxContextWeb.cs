@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Text;
 using System.Threading;
 using System.Web;
 using GeneXus.Data.ADO;
@@ -123,10 +124,27 @@ namespace GeneXus.Application
       public int GetHttpSecure( ) { return HttpContext.Request.IsSecureConnection ? 1 : 0; }
 
       /* The page is written to the response (buffered by ASP.NET, so a later redirect still replaces it). */
-      public void WriteHtmlText( string text ) { HttpContext.Response.Write(text); }
-      public void WriteHtmlTextNl( string text ) { HttpContext.Response.Write(text + "\n"); }
-      public void SendWebValue( string text ) { HttpContext.Response.Write(HttpUtility.HtmlEncode(text)); }
-      public void skipLines( int lines ) { HttpContext.Response.Write(new string('\n', lines)); }
+      public void WriteHtmlText( string text ) { Write(text); }
+      public void WriteHtmlTextNl( string text ) { Write(text + "\n"); }
+      public void SendWebValue( string text ) { Write(HttpUtility.HtmlEncode(text)); }
+      public void skipLines( int lines ) { Write(new string('\n', lines)); }
+
+      /* The rows of a grid written since its rows began (GXWebGrid): they reach the page when the page goes on after them. */
+      internal StringBuilder GridRows;
+      internal bool InGridRow;
+
+      void Write( string text )
+      {
+         if ( InGridRow )
+         {
+            GridRows.Append(text);
+            return;
+         }
+         if ( GridRows != null )
+            HttpContext.Response.Write(GridRows.ToString());
+         GridRows = null;
+         HttpContext.Response.Write(text);
+      }
       public void CloseHtmlHeader( ) { WriteHtmlTextNl("</head>"); }
 
       /* A script the site holds (the panel's own); GeneXus's client scripts are not in it: the pages work as plain forms. */

@@ -3,6 +3,7 @@
 // server-side as an HTML table, a <tr> per row, each cell's control written by GxWebStd (no client scripts draw it).
 using System;
 using System.Collections.Generic;
+using System.Text;
 using GeneXus.Application;
 using GeneXus.Utils;
 
@@ -42,8 +43,29 @@ namespace GeneXus.WebControls
 
       public int GetWrapped( ) { return 1; }
 
+      int rowsOnPage;
+
+      /* A row starts. After a full page it is row "0001" again (sendrow_582 wraps the index on the last page, and RF0W2
+         loads the grid once more when it has wrapped after the last record): the rows written since the grid's rows
+         began are dropped, so the grid ends with the last page only. */
+      internal void StartRow( )
+      {
+         GxContext page = (GxContext)context;
+         if ( page.GridRows == null || rowsOnPage == PageSize )
+         {
+            page.GridRows = new StringBuilder();
+            rowsOnPage = 0;
+         }
+         page.InGridRow = true;
+      }
+
       /* The row's cells are written; the row ends. */
-      public void AddRow( GXWebRow row ) { context.WriteHtmlTextNl("</tr>"); }
+      public void AddRow( GXWebRow row )
+      {
+         context.WriteHtmlTextNl("</tr>");
+         ((GxContext)context).InGridRow = false;
+         rowsOnPage++;
+      }
 
       /* The grid's JSON state is for the client scripts, which this stand-in does not have. */
       public void AddObjectProperty( string name, object value )
@@ -62,7 +84,11 @@ namespace GeneXus.WebControls
    {
       IGxContext context;
 
-      public static GXWebRow GetNew( IGxContext context, GXWebGrid grid ) { return new GXWebRow { context = context }; }
+      public static GXWebRow GetNew( IGxContext context, GXWebGrid grid )
+      {
+         grid.StartRow();
+         return new GXWebRow { context = context };
+      }
 
       /* A cell's control ("edit" or "bitmap", with the arguments of GxWebStd.gx_single_line_edit / gx_bitmap); the cell ends. */
       public void AddColumnProperties( string controlType, int jsCode, bool isAjax, Object[] props )

@@ -47,6 +47,7 @@ namespace GenteAG.Tests
       [InlineData(5, 7.2, 7.0)]
       [InlineData(9, 7.1, 7.5)]
       [InlineData(0, 7.4, 7.0)]
+      [InlineData(5, -7.3, -7.5)]
       public void PredondRoundsUpHalfUpOrTruncates(short mode, decimal amount, decimal expected)
       {
          decimal unit = 0.5m, result = 0;

@@ -152,6 +152,9 @@ namespace GenteAG.Tests
          r = Calc(context, 1, s, 9, 17, 0, 0);
          Assert.Equal(new decimal[] { 7, 0, 0, 0, 1, 1, 1, 1 }, Hours(r));
          s.gxTpr_Hmdnduracion = 0;
+         /* split marks: of the 2 h of overtime after 17, 18-19 falls in the night (18-6) and is taken off once */
+         r = Calc(context, 1, s, 8, 12, 12, 20);
+         Assert.Equal(new decimal[] { 9, 0, 1, 1, 0, 0, 0, 0 }, Hours(r));
          r = Calc(context, 1, s, 0, 0, 0, 0);
          Assert.Equal(new object[] { (short)1, (short)0, 9m }, new object[] { r.gxTpr_Mardiafaltado, r.gxTpr_Marjornaltra, r.gxTpr_Marhsfaltadas });
          r = Calc(context, 1, s, 8, 0, 0, 0);
@@ -176,6 +179,14 @@ namespace GenteAG.Tests
          r = Calc(context, 2, s, 7, 15, 0, 0);
          Assert.Equal(new decimal[] { 7, 0, 1, 0, 1, 0, 0, 0 }, Hours(r));
          s.gxTpr_Hmhsextantes = ""; s.gxTpr_Hmhsextcumplio = 0;
+         /* leaving at 15, between the two periods' ends: 2 h and one early exit */
+         r = Calc(context, 2, s, 8, 15, 0, 0);
+         Assert.Equal(new object[] { 2m, (short)1 }, new object[] { r.gxTpr_Mhretanterior, r.gxTpr_Mcntranterior });
+         /* 2 h of overtime, 18-19 in the night (18-6): 1 h of day and 1 h of night overtime */
+         s.gxTpr_Hmhsextrasaut = 2; s.gxTpr_Hminihnoc = 18; s.gxTpr_Hmfinhnoc = 6;
+         r = Calc(context, 2, s, 8, 19, 0, 0);
+         Assert.Equal(new decimal[] { 8, 0, 1, 1, 0, 0, 0, 0 }, Hours(r));
+         s.gxTpr_Hmhsextrasaut = 1; s.gxTpr_Hminihnoc = 0; s.gxTpr_Hmfinhnoc = 0;
          r = Calc(context, 2, s, 8, 12, 13, 18.30m);
          Assert.Equal(new decimal[] { 8, 0, 1, 0, 0, 0, 0, 0 }, Hours(r));
          Assert.Equal("", Notes(r.gxTpr_Avisos));

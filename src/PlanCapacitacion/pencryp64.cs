@@ -64,7 +64,7 @@ namespace GeneXus.Programs {
 
 		void executePrivate( )
 		{
-			AV9textoEnc = this.Encrypt64( AV8Texto, "00000000000000000000000000000000");
+			AV9textoEnc = this.Encrypt64( AV8Texto, Config.Get("Encrypt64Key"));
 			cleanup();
 		}
 

@@ -70,7 +70,7 @@ public class pdecryp64 : GXProcedure
 
    private void executePrivate( )
    {
-      AV8Texto = Decrypt64( AV9textoEnc, "00000000000000000000000000000000") ;
+      AV8Texto = Decrypt64( AV9textoEnc, Config.Get("Encrypt64Key")) ;
       cleanup();
    }
 

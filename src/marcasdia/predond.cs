@@ -86,7 +86,7 @@ public class predond : GXProcedure
 		{
 			AV14cociente = (decimal)(AV8importe/(decimal)(AV10base));
 			AV12entero = NumberUtil.Int( (long)(NumberUtil.Trunc( AV14cociente, 0)));
-			AV13decimal = (decimal)(AV14cociente-AV12entero);
+			AV13decimal = Math.Abs( (decimal)(AV14cociente-AV12entero));
 			if ( AV13decimal < 0.0001m )
 			{
 				AV13decimal = 0;

@@ -60,8 +60,8 @@ namespace GeneXus.Programs {
 			objpmovmar1.context.SetSubmitInitialConfig(context);
 			objpmovmar1.initialize();
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objpmovmar1);
-			aP1_VecConHorMarcas=this.AV9VecConHorMarcas;
-			aP2_x=this.AV14x;
+			aP1_VecConHorMarcas=objpmovmar1.AV9VecConHorMarcas;
+			aP2_x=objpmovmar1.AV14x;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -1650,7 +1650,6 @@ namespace GeneXus.Programs {
                                  this.cleanup();
                                  if (true) return;
                               }
-                              AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);
                               if ( AV60SDTCronograma.gxTpr_Hmnoccomplemento == 0 )
                               {
                                  AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);
@@ -1803,7 +1802,7 @@ namespace GeneXus.Programs {
                {
                   AV54MHRetAnterior = (decimal)(AV60SDTCronograma.gxTpr_Hmhsal2-AV39MarHSal1Real);
                }
-               if ( AV39MarHSal1Real < AV60SDTCronograma.gxTpr_Hmhsal1 )
+               if ( AV39MarHSal1Real < AV60SDTCronograma.gxTpr_Hmhsal2 )
                {
                   AV51MCntRAnterior = 1;
                }
@@ -1932,7 +1931,6 @@ namespace GeneXus.Programs {
                                  this.cleanup();
                                  if (true) return;
                               }
-                              AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);
                               if ( AV60SDTCronograma.gxTpr_Hmnoccomplemento == 0 )
                               {
                                  AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);

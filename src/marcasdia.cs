@@ -1,613 +1,833 @@
-using GeneXus.Application;
-using GeneXus.Data.ADO;
-using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Procedure;
-
-using GeneXus.Utils;
-
 using System;
+using GeneXus.Application;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Http;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.WebControls;
+namespace GeneXus.Programs {
+   public partial class marcasdia : GXDataArea, System.Web.SessionState.IRequiresSessionState
+   {
+      public marcasdia( )
+      {
+         context = new GxContext(  );
+         DataStoreUtil.LoadDataStores( context);
+         dsDefault = context.GetDataStore("Default");
+         IsMain = true;
+         context.SetDefaultTheme("FennovanCarmine");
+      }
 
-namespace GeneXus.Programs
-{
-	public partial class marcasdia: GeneXus.Http.GXDataArea, System.Web.SessionState.IRequiresSessionState
-	{
-		protected void EVT0W2()
-		{
-			if ( StringUtil.StrCmp(context.GetRequestMethod(), "POST") == 0 )
-			{
-				if ( ! context.WillRedirect( ) && ( context.nUserReturn != 1 ) && ! wbErr )
-				{
-					sEvt = cgiGet( "_EventName");
-					EvtGridId = cgiGet( "_EventGridId");
-					EvtRowId = cgiGet( "_EventRowId");
-					if ( ( StringUtil.Len( sEvt) > 0 ) )
-					{
-						sEvtType = StringUtil.Left( sEvt, 1);
-						sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
-						if ( StringUtil.StrCmp(sEvtType, "M") != 0 )
-						{
-							if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
-							{
-								sEvtType = StringUtil.Right( sEvt, 1);
-								if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
-								{
-									sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
-									if ( StringUtil.StrCmp(sEvt, "RFR") == 0 )
-									{
-										context.wbHandled = 1;
-										dynload_actions( ) ;
-									}
-									else if ( StringUtil.StrCmp(sEvt, "VLINEASPORPAGINA.CONTROLVALUECHANGED") == 0 )
-									{
-										context.wbHandled = 1;
-										dynload_actions( ) ;
-										/* Execute user event: VLINEASPORPAGINA.CONTROLVALUECHANGED */
-										E110W2 ();
-									}
-									else if ( StringUtil.StrCmp(sEvt, "'BUSCAGRUPOMARCAS'") == 0 )
-									{
-										context.wbHandled = 1;
-										dynload_actions( ) ;
-										/* Execute user event: 'BUSCAGRUPOMARCAS' */
-										E120W2 ();
-									}
-									else if ( StringUtil.StrCmp(sEvt, "'BUSCALUGARTRABAJO'") == 0 )
-									{
-										context.wbHandled = 1;
-										dynload_actions( ) ;
-										/* Execute user event: 'BUSCALUGARTRABAJO' */
-										E130W2 ();
-									}
-									else if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
-									{
-										context.wbHandled = 1;
-										if ( ! wbErr )
-										{
-											Rfr0gs = false;
-											if ( ! ( Rfr0gs ) )
-											{
-												/* Execute user event: ENTER */
-												E140W2 ();
-											}
-											dynload_actions( ) ;
-										}
-									}
-									else if ( StringUtil.StrCmp(sEvt, "'AYUDA'") == 0 )
-									{
-										context.wbHandled = 1;
-										dynload_actions( ) ;
-										/* Execute user event: 'AYUDA' */
-										E150W2 ();
-									}
-									else if ( StringUtil.StrCmp(sEvt, "LSCR") == 0 )
-									{
-										context.wbHandled = 1;
-										dynload_actions( ) ;
-									}
-									else if ( StringUtil.StrCmp(sEvt, "GRDMARCASPAGING") == 0 )
-									{
-										context.wbHandled = 1;
-										sEvt = cgiGet( "GRDMARCASPAGING");
-										if ( StringUtil.StrCmp(sEvt, "FIRST") == 0 )
-										{
-											subgrdmarcas_firstpage( ) ;
-										}
-										else if ( StringUtil.StrCmp(sEvt, "PREV") == 0 )
-										{
-											subgrdmarcas_previouspage( ) ;
-										}
-										else if ( StringUtil.StrCmp(sEvt, "NEXT") == 0 )
-										{
-											subgrdmarcas_nextpage( ) ;
-										}
-										else if ( StringUtil.StrCmp(sEvt, "LAST") == 0 )
-										{
-											subgrdmarcas_lastpage( ) ;
-										}
-										dynload_actions( ) ;
-									}
-								}
-								else
-								{
-									sEvtType = StringUtil.Right( sEvt, 4);
-									sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-4));
-									if ( ( StringUtil.StrCmp(StringUtil.Left( sEvt, 5), "START") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 7), "REFRESH") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 14), "GRDMARCAS.LOAD") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 7), "'PEGAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 17), "'MODIFICARMARCAS'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 16), "'MODIFICARCRONO'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 15), "'AGREGAJORNADA'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 12), "'ELIJORNADA'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 6), "CANCEL") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 17), "'MODIFICARMARCAS'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 7), "'PEGAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 16), "'MODIFICARCRONO'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 15), "'AGREGAJORNADA'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 12), "'ELIJORNADA'") == 0 ) )
-									{
-										nGXsfl_58_idx = (int)(NumberUtil.Val( sEvtType, "."));
-										sGXsfl_58_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_58_idx), 4, 0), 4, "0");
-										SubsflControlProps_582( ) ;
-										if ( ( context.localUtil.CToN( cgiGet( edtavFunid_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavFunid_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vFUNID");
-											GX_FocusControl = edtavFunid_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV41FunId = 0;
-											AssignAttri("", false, edtavFunid_Internalname, StringUtil.LTrimStr( (decimal)(AV41FunId), 9, 0));
-										}
-										else
-										{
-											AV41FunId = (int)(context.localUtil.CToN( cgiGet( edtavFunid_Internalname), ",", "."));
-											AssignAttri("", false, edtavFunid_Internalname, StringUtil.LTrimStr( (decimal)(AV41FunId), 9, 0));
-										}
-										AV44FunIdStr = cgiGet( edtavFunidstr_Internalname);
-										AssignAttri("", false, edtavFunidstr_Internalname, AV44FunIdStr);
-										AV38FunApeNom = cgiGet( edtavFunapenom_Internalname);
-										AssignAttri("", false, edtavFunapenom_Internalname, AV38FunApeNom);
-										GxWebStd.gx_hidden_field( context, "gxhash_vFUNAPENOM_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, StringUtil.RTrim( context.localUtil.Format( AV38FunApeNom, "")), context));
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhing1_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhing1_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHING1");
-											GX_FocusControl = edtavMarhing1_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV72MarHIng1 = 0;
-											AssignAttri("", false, edtavMarhing1_Internalname, StringUtil.LTrimStr( AV72MarHIng1, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING1_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV72MarHIng1, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV72MarHIng1 = context.localUtil.CToN( cgiGet( edtavMarhing1_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhing1_Internalname, StringUtil.LTrimStr( AV72MarHIng1, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING1_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV72MarHIng1, "ZZ.ZZ"), context));
-										}
-										AV115MarHIng1Str = cgiGet( edtavMarhing1str_Internalname);
-										AssignAttri("", false, edtavMarhing1str_Internalname, AV115MarHIng1Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhsal1_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhsal1_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHSAL1");
-											GX_FocusControl = edtavMarhsal1_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV78MarHSal1 = 0;
-											AssignAttri("", false, edtavMarhsal1_Internalname, StringUtil.LTrimStr( AV78MarHSal1, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL1_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV78MarHSal1, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV78MarHSal1 = context.localUtil.CToN( cgiGet( edtavMarhsal1_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhsal1_Internalname, StringUtil.LTrimStr( AV78MarHSal1, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL1_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV78MarHSal1, "ZZ.ZZ"), context));
-										}
-										AV116MarHSal1Str = cgiGet( edtavMarhsal1str_Internalname);
-										AssignAttri("", false, edtavMarhsal1str_Internalname, AV116MarHSal1Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhing2_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhing2_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHING2");
-											GX_FocusControl = edtavMarhing2_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV75MarHIng2 = 0;
-											AssignAttri("", false, edtavMarhing2_Internalname, StringUtil.LTrimStr( AV75MarHIng2, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING2_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV75MarHIng2, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV75MarHIng2 = context.localUtil.CToN( cgiGet( edtavMarhing2_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhing2_Internalname, StringUtil.LTrimStr( AV75MarHIng2, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING2_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV75MarHIng2, "ZZ.ZZ"), context));
-										}
-										AV117MarHIng2Str = cgiGet( edtavMarhing2str_Internalname);
-										AssignAttri("", false, edtavMarhing2str_Internalname, AV117MarHIng2Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhsal2_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhsal2_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHSAL2");
-											GX_FocusControl = edtavMarhsal2_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV81MarHSal2 = 0;
-											AssignAttri("", false, edtavMarhsal2_Internalname, StringUtil.LTrimStr( AV81MarHSal2, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL2_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV81MarHSal2, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV81MarHSal2 = context.localUtil.CToN( cgiGet( edtavMarhsal2_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhsal2_Internalname, StringUtil.LTrimStr( AV81MarHSal2, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL2_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV81MarHSal2, "ZZ.ZZ"), context));
-										}
-										AV118MarHSal2Str = cgiGet( edtavMarhsal2str_Internalname);
-										AssignAttri("", false, edtavMarhsal2str_Internalname, AV118MarHSal2Str);
-										AV141MarObs2 = cgiGet( edtavMarobs2_Internalname);
-										AssignAttri("", false, edtavMarobs2_Internalname, AV141MarObs2);
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhing1importado_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhing1importado_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHING1IMPORTADO");
-											GX_FocusControl = edtavMarhing1importado_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV142MarHIng1Importado = 0;
-											AssignAttri("", false, edtavMarhing1importado_Internalname, StringUtil.LTrimStr( AV142MarHIng1Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING1IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV142MarHIng1Importado, "Z9.99"), context));
-										}
-										else
-										{
-											AV142MarHIng1Importado = context.localUtil.CToN( cgiGet( edtavMarhing1importado_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhing1importado_Internalname, StringUtil.LTrimStr( AV142MarHIng1Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING1IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV142MarHIng1Importado, "Z9.99"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhing2importado_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhing2importado_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHING2IMPORTADO");
-											GX_FocusControl = edtavMarhing2importado_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV143MarHIng2Importado = 0;
-											AssignAttri("", false, edtavMarhing2importado_Internalname, StringUtil.LTrimStr( AV143MarHIng2Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING2IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV143MarHIng2Importado, "Z9.99"), context));
-										}
-										else
-										{
-											AV143MarHIng2Importado = context.localUtil.CToN( cgiGet( edtavMarhing2importado_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhing2importado_Internalname, StringUtil.LTrimStr( AV143MarHIng2Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHING2IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV143MarHIng2Importado, "Z9.99"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhsal1importado_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhsal1importado_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHSAL1IMPORTADO");
-											GX_FocusControl = edtavMarhsal1importado_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV144MarHSal1Importado = 0;
-											AssignAttri("", false, edtavMarhsal1importado_Internalname, StringUtil.LTrimStr( AV144MarHSal1Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL1IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV144MarHSal1Importado, "Z9.99"), context));
-										}
-										else
-										{
-											AV144MarHSal1Importado = context.localUtil.CToN( cgiGet( edtavMarhsal1importado_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhsal1importado_Internalname, StringUtil.LTrimStr( AV144MarHSal1Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL1IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV144MarHSal1Importado, "Z9.99"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarhsal2importado_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarhsal2importado_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARHSAL2IMPORTADO");
-											GX_FocusControl = edtavMarhsal2importado_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV145MarHSal2Importado = 0;
-											AssignAttri("", false, edtavMarhsal2importado_Internalname, StringUtil.LTrimStr( AV145MarHSal2Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL2IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV145MarHSal2Importado, "Z9.99"), context));
-										}
-										else
-										{
-											AV145MarHSal2Importado = context.localUtil.CToN( cgiGet( edtavMarhsal2importado_Internalname), ",", ".");
-											AssignAttri("", false, edtavMarhsal2importado_Internalname, StringUtil.LTrimStr( AV145MarHSal2Importado, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vMARHSAL2IMPORTADO_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV145MarHSal2Importado, "Z9.99"), context));
-										}
-										AV26btnModificarMarcas = cgiGet( edtavBtnmodificarmarcas_Internalname);
-										AssignProp("", false, edtavBtnmodificarmarcas_Internalname, "Bitmap", (String.IsNullOrEmpty(StringUtil.RTrim( AV26btnModificarMarcas)) ? AV151Btnmodificarmarcas_GXI : context.convertURL( context.PathToRelativeUrl( AV26btnModificarMarcas))), !bGXsfl_58_Refreshing);
-										AssignProp("", false, edtavBtnmodificarmarcas_Internalname, "SrcSet", context.GetImageSrcSet( AV26btnModificarMarcas), true);
-										AV23btnCopiar = cgiGet( edtavBtncopiar_Internalname);
-										AssignProp("", false, edtavBtncopiar_Internalname, "Bitmap", (String.IsNullOrEmpty(StringUtil.RTrim( AV23btnCopiar)) ? AV153Btncopiar_GXI : context.convertURL( context.PathToRelativeUrl( AV23btnCopiar))), !bGXsfl_58_Refreshing);
-										AssignProp("", false, edtavBtncopiar_Internalname, "SrcSet", context.GetImageSrcSet( AV23btnCopiar), true);
-										AV27btnPegar = cgiGet( edtavBtnpegar_Internalname);
-										AssignProp("", false, edtavBtnpegar_Internalname, "Bitmap", (String.IsNullOrEmpty(StringUtil.RTrim( AV27btnPegar)) ? AV154Btnpegar_GXI : context.convertURL( context.PathToRelativeUrl( AV27btnPegar))), !bGXsfl_58_Refreshing);
-										AssignProp("", false, edtavBtnpegar_Internalname, "SrcSet", context.GetImageSrcSet( AV27btnPegar), true);
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmid_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmid_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMID");
-											GX_FocusControl = edtavHmid_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV63HMId = 0;
-											AssignAttri("", false, edtavHmid_Internalname, StringUtil.LTrimStr( (decimal)(AV63HMId), 4, 0));
-										}
-										else
-										{
-											AV63HMId = (short)(context.localUtil.CToN( cgiGet( edtavHmid_Internalname), ",", "."));
-											AssignAttri("", false, edtavHmid_Internalname, StringUtil.LTrimStr( (decimal)(AV63HMId), 4, 0));
-										}
-										AV54HMDesc = cgiGet( edtavHmdesc_Internalname);
-										AssignAttri("", false, edtavHmdesc_Internalname, AV54HMDesc);
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhing1_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhing1_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHING1");
-											GX_FocusControl = edtavHmhing1_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV55HMHIng1 = 0;
-											AssignAttri("", false, edtavHmhing1_Internalname, StringUtil.LTrimStr( AV55HMHIng1, 5, 2));
-										}
-										else
-										{
-											AV55HMHIng1 = context.localUtil.CToN( cgiGet( edtavHmhing1_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhing1_Internalname, StringUtil.LTrimStr( AV55HMHIng1, 5, 2));
-										}
-										AV119HMHIng1Str = cgiGet( edtavHmhing1str_Internalname);
-										AssignAttri("", false, edtavHmhing1str_Internalname, AV119HMHIng1Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhsal1_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhsal1_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHSAL1");
-											GX_FocusControl = edtavHmhsal1_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV59HMHSal1 = 0;
-											AssignAttri("", false, edtavHmhsal1_Internalname, StringUtil.LTrimStr( AV59HMHSal1, 5, 2));
-										}
-										else
-										{
-											AV59HMHSal1 = context.localUtil.CToN( cgiGet( edtavHmhsal1_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhsal1_Internalname, StringUtil.LTrimStr( AV59HMHSal1, 5, 2));
-										}
-										AV120HMHSal1Str = cgiGet( edtavHmhsal1str_Internalname);
-										AssignAttri("", false, edtavHmhsal1str_Internalname, AV120HMHSal1Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhing2_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhing2_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHING2");
-											GX_FocusControl = edtavHmhing2_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV57HMHIng2 = 0;
-											AssignAttri("", false, edtavHmhing2_Internalname, StringUtil.LTrimStr( AV57HMHIng2, 5, 2));
-										}
-										else
-										{
-											AV57HMHIng2 = context.localUtil.CToN( cgiGet( edtavHmhing2_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhing2_Internalname, StringUtil.LTrimStr( AV57HMHIng2, 5, 2));
-										}
-										AV121HMHIng2Str = cgiGet( edtavHmhing2str_Internalname);
-										AssignAttri("", false, edtavHmhing2str_Internalname, AV121HMHIng2Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhsal2_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhsal2_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHSAL2");
-											GX_FocusControl = edtavHmhsal2_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV61HMHSal2 = 0;
-											AssignAttri("", false, edtavHmhsal2_Internalname, StringUtil.LTrimStr( AV61HMHSal2, 5, 2));
-										}
-										else
-										{
-											AV61HMHSal2 = context.localUtil.CToN( cgiGet( edtavHmhsal2_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhsal2_Internalname, StringUtil.LTrimStr( AV61HMHSal2, 5, 2));
-										}
-										AV122HMHSal2Str = cgiGet( edtavHmhsal2str_Internalname);
-										AssignAttri("", false, edtavHmhsal2str_Internalname, AV122HMHSal2Str);
-										if ( ( context.localUtil.CToN( cgiGet( edtavCrohsextras_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavCrohsextras_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vCROHSEXTRAS");
-											GX_FocusControl = edtavCrohsextras_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV31CroHsExtras = 0;
-											AssignAttri("", false, edtavCrohsextras_Internalname, StringUtil.LTrimStr( AV31CroHsExtras, 5, 2));
-										}
-										else
-										{
-											AV31CroHsExtras = context.localUtil.CToN( cgiGet( edtavCrohsextras_Internalname), ",", ".");
-											AssignAttri("", false, edtavCrohsextras_Internalname, StringUtil.LTrimStr( AV31CroHsExtras, 5, 2));
-										}
-										AV123CroHsExtrasStr = cgiGet( edtavCrohsextrasstr_Internalname);
-										AssignAttri("", false, edtavCrohsextrasstr_Internalname, AV123CroHsExtrasStr);
-										AV29CroCCId = cgiGet( edtavCroccid_Internalname);
-										AssignAttri("", false, edtavCroccid_Internalname, AV29CroCCId);
-										AV25btnModificarCrono = cgiGet( edtavBtnmodificarcrono_Internalname);
-										AssignProp("", false, edtavBtnmodificarcrono_Internalname, "Bitmap", (String.IsNullOrEmpty(StringUtil.RTrim( AV25btnModificarCrono)) ? AV152Btnmodificarcrono_GXI : context.convertURL( context.PathToRelativeUrl( AV25btnModificarCrono))), !bGXsfl_58_Refreshing);
-										AssignProp("", false, edtavBtnmodificarcrono_Internalname, "SrcSet", context.GetImageSrcSet( AV25btnModificarCrono), true);
-										AV22btnAgregarJornada = cgiGet( edtavBtnagregarjornada_Internalname);
-										AssignProp("", false, edtavBtnagregarjornada_Internalname, "Bitmap", (String.IsNullOrEmpty(StringUtil.RTrim( AV22btnAgregarJornada)) ? AV163Btnagregarjornada_GXI : context.convertURL( context.PathToRelativeUrl( AV22btnAgregarJornada))), !bGXsfl_58_Refreshing);
-										AssignProp("", false, edtavBtnagregarjornada_Internalname, "SrcSet", context.GetImageSrcSet( AV22btnAgregarJornada), true);
-										AV129btnEliJornada = cgiGet( edtavBtnelijornada_Internalname);
-										AssignProp("", false, edtavBtnelijornada_Internalname, "Bitmap", (String.IsNullOrEmpty(StringUtil.RTrim( AV129btnEliJornada)) ? AV164Btnelijornada_GXI : context.convertURL( context.PathToRelativeUrl( AV129btnEliJornada))), !bGXsfl_58_Refreshing);
-										AssignProp("", false, edtavBtnelijornada_Internalname, "SrcSet", context.GetImageSrcSet( AV129btnEliJornada), true);
-										AV111MMarcas = cgiGet( edtavMmarcas_Internalname);
-										AssignAttri("", false, edtavMmarcas_Internalname, AV111MMarcas);
-										if ( ( context.localUtil.CToN( cgiGet( edtavFunordpmov_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavFunordpmov_Internalname), ",", ".") > Convert.ToDecimal( 999 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vFUNORDPMOV");
-											GX_FocusControl = edtavFunordpmov_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV45FunOrdPMov = 0;
-											AssignAttri("", false, edtavFunordpmov_Internalname, StringUtil.LTrimStr( (decimal)(AV45FunOrdPMov), 3, 0));
-										}
-										else
-										{
-											AV45FunOrdPMov = (short)(context.localUtil.CToN( cgiGet( edtavFunordpmov_Internalname), ",", "."));
-											AssignAttri("", false, edtavFunordpmov_Internalname, StringUtil.LTrimStr( (decimal)(AV45FunOrdPMov), 3, 0));
-										}
-										AV66lstConceptos = cgiGet( edtavLstconceptos_Internalname);
-										AssignAttri("", false, edtavLstconceptos_Internalname, AV66lstConceptos);
-										GxWebStd.gx_hidden_field( context, "gxhash_vLSTCONCEPTOS_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, StringUtil.RTrim( context.localUtil.Format( AV66lstConceptos, "")), context));
-										AV67lstErroresAvisos = cgiGet( edtavLsterroresavisos_Internalname);
-										AssignAttri("", false, edtavLsterroresavisos_Internalname, AV67lstErroresAvisos);
-										GxWebStd.gx_hidden_field( context, "gxhash_vLSTERRORESAVISOS_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, StringUtil.RTrim( context.localUtil.Format( AV67lstErroresAvisos, "")), context));
-										if ( ( context.localUtil.CToN( cgiGet( edtavMarnrojornada_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavMarnrojornada_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vMARNROJORNADA");
-											GX_FocusControl = edtavMarnrojornada_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV84MarNroJornada = 0;
-											AssignAttri("", false, edtavMarnrojornada_Internalname, StringUtil.Str( (decimal)(AV84MarNroJornada), 1, 0));
-										}
-										else
-										{
-											AV84MarNroJornada = (short)(context.localUtil.CToN( cgiGet( edtavMarnrojornada_Internalname), ",", "."));
-											AssignAttri("", false, edtavMarnrojornada_Internalname, StringUtil.Str( (decimal)(AV84MarNroJornada), 1, 0));
-										}
-										AV50GHIdFun = StringUtil.Upper( cgiGet( edtavGhidfun_Internalname));
-										AssignAttri("", false, edtavGhidfun_Internalname, AV50GHIdFun);
-										GxWebStd.gx_hidden_field( context, "gxhash_vGHIDFUN_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, StringUtil.RTrim( context.localUtil.Format( AV50GHIdFun, "@!")), context));
-										AV47GHDescFun = cgiGet( edtavGhdescfun_Internalname);
-										AssignAttri("", false, edtavGhdescfun_Internalname, AV47GHDescFun);
-										GxWebStd.gx_hidden_field( context, "gxhash_vGHDESCFUN_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, StringUtil.RTrim( context.localUtil.Format( AV47GHDescFun, "")), context));
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmidc_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmidc_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMIDC");
-											GX_FocusControl = edtavHmidc_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV64HMIdC = 0;
-											AssignAttri("", false, edtavHmidc_Internalname, StringUtil.LTrimStr( (decimal)(AV64HMIdC), 4, 0));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMIDC_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( (decimal)(AV64HMIdC), "ZZZZ"), context));
-										}
-										else
-										{
-											AV64HMIdC = (short)(context.localUtil.CToN( cgiGet( edtavHmidc_Internalname), ",", "."));
-											AssignAttri("", false, edtavHmidc_Internalname, StringUtil.LTrimStr( (decimal)(AV64HMIdC), 4, 0));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMIDC_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( (decimal)(AV64HMIdC), "ZZZZ"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhsal2c_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhsal2c_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHSAL2C");
-											GX_FocusControl = edtavHmhsal2c_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV62HMHSal2C = 0;
-											AssignAttri("", false, edtavHmhsal2c_Internalname, StringUtil.LTrimStr( AV62HMHSal2C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHSAL2C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV62HMHSal2C, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV62HMHSal2C = context.localUtil.CToN( cgiGet( edtavHmhsal2c_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhsal2c_Internalname, StringUtil.LTrimStr( AV62HMHSal2C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHSAL2C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV62HMHSal2C, "ZZ.ZZ"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhsal1c_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhsal1c_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHSAL1C");
-											GX_FocusControl = edtavHmhsal1c_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV60HMHSal1C = 0;
-											AssignAttri("", false, edtavHmhsal1c_Internalname, StringUtil.LTrimStr( AV60HMHSal1C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHSAL1C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV60HMHSal1C, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV60HMHSal1C = context.localUtil.CToN( cgiGet( edtavHmhsal1c_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhsal1c_Internalname, StringUtil.LTrimStr( AV60HMHSal1C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHSAL1C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV60HMHSal1C, "ZZ.ZZ"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhing2c_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhing2c_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHING2C");
-											GX_FocusControl = edtavHmhing2c_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV58HMHIng2C = 0;
-											AssignAttri("", false, edtavHmhing2c_Internalname, StringUtil.LTrimStr( AV58HMHIng2C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHING2C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV58HMHIng2C, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV58HMHIng2C = context.localUtil.CToN( cgiGet( edtavHmhing2c_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhing2c_Internalname, StringUtil.LTrimStr( AV58HMHIng2C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHING2C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV58HMHIng2C, "ZZ.ZZ"), context));
-										}
-										if ( ( context.localUtil.CToN( cgiGet( edtavHmhing1c_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavHmhing1c_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vHMHING1C");
-											GX_FocusControl = edtavHmhing1c_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV56HMHIng1C = 0;
-											AssignAttri("", false, edtavHmhing1c_Internalname, StringUtil.LTrimStr( AV56HMHIng1C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHING1C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV56HMHIng1C, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV56HMHIng1C = context.localUtil.CToN( cgiGet( edtavHmhing1c_Internalname), ",", ".");
-											AssignAttri("", false, edtavHmhing1c_Internalname, StringUtil.LTrimStr( AV56HMHIng1C, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vHMHING1C_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV56HMHIng1C, "ZZ.ZZ"), context));
-										}
-										AV30CroCCIdC = cgiGet( edtavCroccidc_Internalname);
-										AssignAttri("", false, edtavCroccidc_Internalname, AV30CroCCIdC);
-										GxWebStd.gx_hidden_field( context, "gxhash_vCROCCIDC_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, StringUtil.RTrim( context.localUtil.Format( AV30CroCCIdC, "ZZZZZZZZZZZ9")), context));
-										if ( ( context.localUtil.CToN( cgiGet( edtavCrohsextrasc_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavCrohsextrasc_Internalname), ",", ".") > Convert.ToDecimal( 99.99 )) )
-										{
-											GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vCROHSEXTRASC");
-											GX_FocusControl = edtavCrohsextrasc_Internalname;
-											AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
-											wbErr = true;
-											AV32CroHsExtrasC = 0;
-											AssignAttri("", false, edtavCrohsextrasc_Internalname, StringUtil.LTrimStr( AV32CroHsExtrasC, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vCROHSEXTRASC_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV32CroHsExtrasC, "ZZ.ZZ"), context));
-										}
-										else
-										{
-											AV32CroHsExtrasC = context.localUtil.CToN( cgiGet( edtavCrohsextrasc_Internalname), ",", ".");
-											AssignAttri("", false, edtavCrohsextrasc_Internalname, StringUtil.LTrimStr( AV32CroHsExtrasC, 5, 2));
-											GxWebStd.gx_hidden_field( context, "gxhash_vCROHSEXTRASC_"+sGXsfl_58_idx, GetSecureSignedToken( sGXsfl_58_idx, context.localUtil.Format( AV32CroHsExtrasC, "ZZ.ZZ"), context));
-										}
-										sEvtType = StringUtil.Right( sEvt, 1);
-										if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
-										{
-											sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
-											if ( StringUtil.StrCmp(sEvt, "START") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: START */
-												E160W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "REFRESH") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: REFRESH */
-												E170W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "GRDMARCAS.LOAD") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: GRDMARCAS.LOAD */
-												E180W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "'PEGAR'") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: 'PEGAR' */
-												E190W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "'MODIFICARMARCAS'") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: 'MODIFICARMARCAS' */
-												E200W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "'MODIFICARCRONO'") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: 'MODIFICARCRONO' */
-												E210W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "'AGREGAJORNADA'") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: 'AGREGAJORNADA' */
-												E220W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "'ELIJORNADA'") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-												/* Execute user event: 'ELIJORNADA' */
-												E230W2 ();
-											}
-											else if ( StringUtil.StrCmp(sEvt, "LSCR") == 0 )
-											{
-												context.wbHandled = 1;
-												dynload_actions( ) ;
-											}
-										}
-										else
-										{
-										}
-									}
-								}
-							}
-							context.wbHandled = 1;
-						}
-					}
-				}
-			}
-		}
-	}
+      public marcasdia( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      protected void wb_table1_6_0W2( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            /* Table start */
+            sStyleString = "";
+            GxWebStd.gx_table_start( context, tblTable6_Internalname, tblTable6_Internalname, "", "Table", 0, "", "", 1, 2, sStyleString, "", "", 0);
+            context.WriteHtmlText( "<tbody>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            /* Div Control */
+            GxWebStd.gx_div_start( context, divTable2_Internalname, 1, 0, "px", 0, "px", "Table", "left", "top", "", "", "div");
+            /* Control Group */
+            GxWebStd.gx_group_start( context, grpGroup2_Internalname, "Filtros", 1, 0, "px", 0, "px", "Group", "", "HLP_MarcasDia.htm");
+            /* Div Control */
+            GxWebStd.gx_div_start( context, divGroup2table_Internalname, 1, 0, "px", 0, "px", "Table", "left", "top", "", "", "div");
+            /* Div Control */
+            GxWebStd.gx_div_start( context, "", 1, 0, "px", 0, "px", "row", "left", "top", "", "", "div");
+            /* Text block */
+            GxWebStd.gx_label_ctrl( context, lblTextblock11_Internalname, "Fecha", "", "", lblTextblock11_Jsonclick, "'"+""+"'"+",false,"+"'"+""+"'", "", "TextBlock", 0, "", 1, 1, 0, 0, "HLP_MarcasDia.htm");
+            /* Single line edit */
+            TempTags = "  onfocus=\"gx.evt.onfocus(this, 11,'',false,'',0)\"";
+            GxWebStd.gx_single_line_edit( context, edtavFecha_Internalname, context.localUtil.Format(AV37Fecha, "99/99/99"), context.localUtil.Format( AV37Fecha, "99/99/99"), TempTags+" onchange=\""+"gx.date.valid_date(this, 8,'DMY',0,24,'spa',false,0);"+";gx.evt.onchange(this, event)\" ", "'"+""+"'"+",false,"+"'"+"ERFR."+"'", "", "", "", "", edtavFecha_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavFecha_Enabled, 0, "text", "", 8, "chr", 1, "row", 8, 0, 0, 0, 1, -1, 0, true, "", "right", false, "HLP_MarcasDia.htm");
+            /* Single line edit */
+            GxWebStd.gx_single_line_edit( context, edtavMardiasemana_Internalname, StringUtil.RTrim( AV68MarDiaSemana), StringUtil.RTrim( context.localUtil.Format( AV68MarDiaSemana, "")), "", "'"+""+"'"+",false,"+"'"+""+"'", "", "", "", "", edtavMardiasemana_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavMardiasemana_Enabled, 0, "text", "", 10, "chr", 1, "row", 10, 0, 0, 0, 1, -1, -1, true, "", "left", true, "HLP_MarcasDia.htm");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            /* Div Control */
+            GxWebStd.gx_div_start( context, divTable4_Internalname, 1, 0, "px", 0, "px", "row", "left", "top", "", "", "div");
+            /* Text block */
+            GxWebStd.gx_label_ctrl( context, lblTxt_grupomarcas_Internalname, lblTxt_grupomarcas_Caption, "", "", lblTxt_grupomarcas_Jsonclick, "'"+""+"'"+",false,"+"'"+""+"'", "", "TextBlock", 0, "", 1, 1, 0, 0, "HLP_MarcasDia.htm");
+            /* Single line edit */
+            TempTags = "  onfocus=\"gx.evt.onfocus(this, 16,'',false,'',0)\"";
+            GxWebStd.gx_single_line_edit( context, edtavGhid_Internalname, StringUtil.RTrim( AV48GHId), StringUtil.RTrim( context.localUtil.Format( AV48GHId, "@!")), TempTags+" onchange=\""+"this.value=this.value.toUpperCase();"+";gx.evt.onchange(this, event)\" ", "'"+""+"'"+",false,"+"'"+"ERFR."+"'", "", "", "", "", edtavGhid_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavGhid_Enabled, 0, "text", "", 10, "chr", 1, "row", 10, 0, 0, 0, 1, -1, -1, true, "", "left", true, "HLP_MarcasDia.htm");
+            /* Static images/pictures */
+            ClassString = "Image";
+            StyleString = "";
+            sImgUrl = context.GetImagePath( "buscar", "", context.GetTheme( ));
+            GxWebStd.gx_bitmap( context, imgImgbuscaturno_Internalname, sImgUrl, "", "", "", context.GetTheme( ), 1, 1, "", "Buscar grupo de marcas", 0, 0, 0, "px", 0, "px", 0, 0, 5, imgImgbuscaturno_Jsonclick, "'"+""+"'"+",false,"+"'"+"E\\'BUSCAGRUPOMARCAS\\'."+"'", StyleString, ClassString, "", "", "", "", " "+"", "", "", 1, false, false, context.GetImageSrcSet( sImgUrl));
+            /* Single line edit */
+            GxWebStd.gx_single_line_edit( context, edtavGhdesc_Internalname, StringUtil.RTrim( AV46GHDesc), StringUtil.RTrim( context.localUtil.Format( AV46GHDesc, "")), "", "'"+""+"'"+",false,"+"'"+""+"'", "", "", "", "", edtavGhdesc_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavGhdesc_Enabled, 0, "text", "", 50, "chr", 1, "row", 50, 0, 0, 0, 1, -1, -1, true, "", "left", true, "HLP_MarcasDia.htm");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            /* Div Control */
+            GxWebStd.gx_div_start( context, "", 1, 0, "px", 0, "px", "row", "left", "top", "", "", "div");
+            /* Text block */
+            GxWebStd.gx_label_ctrl( context, lblTextblock12_Internalname, "Líneas por página", "", "", lblTextblock12_Jsonclick, "'"+""+"'"+",false,"+"'"+""+"'", "", "TextBlock", 0, "", 1, 1, 0, 0, "HLP_MarcasDia.htm");
+            /* Single line edit */
+            TempTags = "  onfocus=\"gx.evt.onfocus(this, 21,'',false,'',0)\"";
+            GxWebStd.gx_single_line_edit( context, edtavLineasporpagina_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV133LineasPorPagina), 4, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(AV133LineasPorPagina), "ZZZ9")), " inputmode=\"numeric\" pattern=\"[0-9]*\""+TempTags+" onchange=\""+"gx.num.valid_integer( this,'.');"+";gx.evt.onchange(this, event)\" ", "'"+""+"'"+",false,"+"'"+"EVLINEASPORPAGINA.CONTROLVALUECHANGED."+"'", "", "", "", "", edtavLineasporpagina_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavLineasporpagina_Enabled, 0, "text", "1", 4, "chr", 1, "row", 4, 0, 0, 0, 1, -1, 0, true, "", "right", false, "HLP_MarcasDia.htm");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            /* Div Control */
+            GxWebStd.gx_div_start( context, "", 1, 0, "px", 0, "px", "row", "left", "top", "", "", "div");
+            /* Text block */
+            GxWebStd.gx_label_ctrl( context, lblTextblock16_Internalname, "Lugar de trabajo", "", "", lblTextblock16_Jsonclick, "'"+""+"'"+",false,"+"'"+""+"'", "", "TextBlock", 0, "", 1, 1, 0, 0, "HLP_MarcasDia.htm");
+            /* Single line edit */
+            TempTags = "  onfocus=\"gx.evt.onfocus(this, 25,'',false,'',0)\"";
+            GxWebStd.gx_single_line_edit( context, edtavTraid_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV105TraId), 3, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(AV105TraId), "ZZ9")), " inputmode=\"numeric\" pattern=\"[0-9]*\""+TempTags+" onchange=\""+"gx.num.valid_integer( this,'.');"+";gx.evt.onchange(this, event)\" ", "'"+""+"'"+",false,"+"'"+"ERFR."+"'", "", "", "", "", edtavTraid_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavTraid_Enabled, 0, "text", "1", 3, "chr", 1, "row", 3, 0, 0, 0, 1, -1, 0, true, "", "right", false, "HLP_MarcasDia.htm");
+            /* Static images/pictures */
+            ClassString = "Image";
+            StyleString = "";
+            sImgUrl = context.GetImagePath( "buscar", "", context.GetTheme( ));
+            GxWebStd.gx_bitmap( context, imgImgbuscalugartrabajo_Internalname, sImgUrl, "", "", "", context.GetTheme( ), 1, 1, "", "Buscar lugar de trabajo", 0, 0, 0, "px", 0, "px", 0, 0, 5, imgImgbuscalugartrabajo_Jsonclick, "'"+""+"'"+",false,"+"'"+"E\\'BUSCALUGARTRABAJO\\'."+"'", StyleString, ClassString, "", "", "", "", " "+"", "", "", 1, false, false, context.GetImageSrcSet( sImgUrl));
+            /* Single line edit */
+            GxWebStd.gx_single_line_edit( context, edtavTradesc_Internalname, StringUtil.RTrim( AV104TraDesc), StringUtil.RTrim( context.localUtil.Format( AV104TraDesc, "")), "", "'"+""+"'"+",false,"+"'"+""+"'", "", "", "", "", edtavTradesc_Jsonclick, 0, "Attribute", "", "Attribute", "", "", 1, edtavTradesc_Enabled, 0, "text", "", 40, "chr", 1, "row", 40, 0, 0, 0, 1, -1, -1, true, "", "left", true, "HLP_MarcasDia.htm");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            GxWebStd.gx_group_end( context);
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            /* Control Group */
+            GxWebStd.gx_group_start( context, grpGroup1_Internalname, "Marcas del día", 1, 0, "px", 0, "px", "Group", "", "HLP_MarcasDia.htm");
+            /*  Grid Control  */
+            if ( GrdmarcasContainer.GetWrapped() == 1 )
+            {
+               context.WriteHtmlText( "<div id=\""+"GrdmarcasContainer"+"DivS\" data-gxgridid=\"58\">") ;
+               sStyleString = "";
+               GxWebStd.gx_table_start( context, subGrdmarcas_Internalname, subGrdmarcas_Internalname, "", "Grid", 0, "", "", 1, 2, sStyleString, "", "", 0);
+               /* Subfile titles */
+               context.WriteHtmlText( "<tr") ;
+               context.WriteHtmlTextNl( ">") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Nro.") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Funcionario") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Entrada 1") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Salida 1") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+((edtavMarhing2str_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "Entrada 2") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+((edtavMarhsal2str_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "Salida 2") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Observaciones") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"ImageAttribute"+"\" "+" style=\""+((edtavBtnmodificarmarcas_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"ImageAttribute"+"\" "+" style=\""+((edtavBtncopiar_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"ImageAttribute"+"\" "+" style=\""+((edtavBtnpegar_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Horario") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Descripción") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Hor. entrada 1") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Hor. salida 1") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+((edtavHmhing2str_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "Hor. entrada 2") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+((edtavHmhsal2str_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "Hor. salida 2") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Hs. extras") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+((edtavCroccid_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "Centro de costo") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"ImageAttribute"+"\" "+" style=\""+((edtavBtnmodificarcrono_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"ImageAttribute"+"\" "+" style=\""+((edtavBtnagregarjornada_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"ImageAttribute"+"\" "+" style=\""+((edtavBtnelijornada_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Marcas") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+((edtavFunordpmov_Visible==0) ? "display:none;" : "")+""+"\" "+">") ;
+               context.SendWebValue( "Orden") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Conceptos") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+""+"\" "+">") ;
+               context.SendWebValue( "Errores y avisos") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlText( "<th align=\""+"middle"+"\" "+" nowrap=\"nowrap\" "+" class=\""+"Attribute"+"\" "+" style=\""+"display:none;"+""+"\" "+">") ;
+               context.SendWebValue( "") ;
+               context.WriteHtmlTextNl( "</th>") ;
+               context.WriteHtmlTextNl( "</tr>") ;
+            }
+         }
+         if ( wbEnd == 58 )
+         {
+            /* The grid's rows have been written: the grid ends and the rest of the form follows it. */
+            wbEnd = 0;
+            nRC_GXsfl_58 = (int)(nGXsfl_58_idx-1);
+            if ( GrdmarcasContainer.GetWrapped() == 1 )
+            {
+               context.WriteHtmlText( "</table>") ;
+               /* Paging buttons of the grid (GRDMARCASPAGING, dispatched by EVT0W2) */
+               if ( subGrdmarcas_Rows > 0 )
+               {
+                  context.WriteHtmlText( "<div class=\"PagingButtons\">") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"FIRST\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">|&lt;</button>") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"PREV\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">&lt;</button>") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"NEXT\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">&gt;</button>") ;
+                  context.WriteHtmlText( "<button type=\"submit\" name=\"GRDMARCASPAGING\" value=\"LAST\" onclick=\"document.getElementById('_EventName').value='EGRDMARCASPAGING.'\">&gt;|</button>") ;
+                  context.WriteHtmlText( "</div>") ;
+               }
+               context.WriteHtmlText( "</div>") ;
+            }
+            GxWebStd.gx_group_end( context);
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            /* Div Control */
+            GxWebStd.gx_div_start( context, divTable7_Internalname, 1, 0, "px", 0, "px", "Table", "left", "top", "", "", "div");
+            /* Div Control */
+            GxWebStd.gx_div_start( context, divTable1_Internalname, 1, 0, "px", 0, "px", "row", "left", "top", "", "", "div");
+            /* Active Button */
+            TempTags = "  onfocus=\"gx.evt.onfocus(this, 110,'',false,'',0)\"";
+            ClassString = "BtnEnter";
+            StyleString = "";
+            GxWebStd.gx_button_ctrl( context, bttButton1_Internalname, "", "Volver", bttButton1_Jsonclick, 5, "Volver", "", StyleString, ClassString, 1, 1, "standard", "'"+""+"'"+",false,"+"'"+"EENTER."+"'", TempTags, "", "submit", "HLP_MarcasDia.htm");
+            /* Active Button */
+            TempTags = "  onfocus=\"gx.evt.onfocus(this, 112,'',false,'',0)\"";
+            ClassString = "BtnHelp";
+            StyleString = "";
+            GxWebStd.gx_button_ctrl( context, bttButton2_Internalname, "", "Ayuda", bttButton2_Jsonclick, 5, "Ayuda", "", StyleString, ClassString, 1, 1, "standard", "'"+""+"'"+",false,"+"'"+"E\\'AYUDA\\'."+"'", TempTags, "", "submit", "HLP_MarcasDia.htm");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            GxWebStd.gx_div_end( context, "left", "top", "div");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "</tbody>") ;
+            /* End of table */
+            context.WriteHtmlText( "</table>") ;
+            wb_table1_6_0W2e( true) ;
+         }
+         else
+         {
+            wb_table1_6_0W2e( false) ;
+         }
+      }
+
+      private short A1108FunSModMar ;
+      private short AV107x ;
+      private short AV109hayMarcasPartidas ;
+      private short AV110hayHorarioPartido ;
+      private short AV112red ;
+      private short AV113green ;
+      private short AV114blue ;
+      private short AV14MarJornalTra ;
+      private short AV156GXLvl165 ;
+      private short AV161GXLvl575 ;
+      private short AV34EncontroConcepto ;
+      private short AV45FunOrdPMov ;
+      private short AV7MarCntLT ;
+      private short AV85MarNroJornadaAux ;
+      private short AV89PermitirCentroCostos ;
+      private short AV8MarDiaFaltado ;
+      private short AV95ret ;
+      private short GXt_int3 ;
+      private short GXt_int6 ;
+      private short GXt_int9 ;
+      private short GxWebError ;
+      private short gxajaxcallmode ;
+      private short gxcookieaux ;
+      private short initialized ;
+      private short nDonePA ;
+      private short nGXWrapped ;
+      private short nGotPars ;
+      private short subGrdmarcas_Allowcollapsing ;
+      private short subGrdmarcas_Allowselection ;
+      private short subGrdmarcas_Backstyle ;
+      private int AV155GXV1 ;
+      private int AV42FunIdC ;
+      private int GX_I ;
+      private int GXt_int11 ;
+      private int edtavBtnagregarjornada_Enabled ;
+      private int edtavBtnagregarjornada_Visible ;
+      private int edtavBtncopiar_Enabled ;
+      private int edtavBtncopiar_Visible ;
+      private int edtavBtnelijornada_Enabled ;
+      private int edtavBtnelijornada_Visible ;
+      private int edtavBtnmodificarcrono_Enabled ;
+      private int edtavBtnmodificarcrono_Visible ;
+      private int edtavBtnmodificarmarcas_Enabled ;
+      private int edtavBtnmodificarmarcas_Visible ;
+      private int edtavBtnpegar_Enabled ;
+      private int edtavBtnpegar_Visible ;
+      private int edtavCroccid_Backcolor ;
+      private int edtavCroccid_Enabled ;
+      private int edtavCroccid_Forecolor ;
+      private int edtavCroccid_Visible ;
+      private int edtavCroccidc_Enabled ;
+      private int edtavCroccidc_Visible ;
+      private int edtavCrohsextras_Enabled ;
+      private int edtavCrohsextras_Visible ;
+      private int edtavCrohsextrasc_Enabled ;
+      private int edtavCrohsextrasc_Visible ;
+      private int edtavCrohsextrasstr_Backcolor ;
+      private int edtavCrohsextrasstr_Enabled ;
+      private int edtavCrohsextrasstr_Forecolor ;
+      private int edtavCrohsextrasstr_Visible ;
+      private int edtavFecha_Enabled ;
+      private int edtavFunapenom_Backcolor ;
+      private int edtavFunapenom_Enabled ;
+      private int edtavFunapenom_Forecolor ;
+      private int edtavFunapenom_Visible ;
+      private int edtavFunid_Enabled ;
+      private int edtavFunid_Visible ;
+      private int edtavFunidstr_Backcolor ;
+      private int edtavFunidstr_Enabled ;
+      private int edtavFunidstr_Forecolor ;
+      private int edtavFunidstr_Visible ;
+      private int edtavFunordpmov_Backcolor ;
+      private int edtavFunordpmov_Enabled ;
+      private int edtavFunordpmov_Forecolor ;
+      private int edtavFunordpmov_Visible ;
+      private int edtavGhdesc_Enabled ;
+      private int edtavGhdescfun_Enabled ;
+      private int edtavGhdescfun_Visible ;
+      private int edtavGhid_Enabled ;
+      private int edtavGhidfun_Enabled ;
+      private int edtavGhidfun_Visible ;
+      private int edtavHmdesc_Backcolor ;
+      private int edtavHmdesc_Enabled ;
+      private int edtavHmdesc_Forecolor ;
+      private int edtavHmdesc_Visible ;
+      private int edtavHmhing1_Enabled ;
+      private int edtavHmhing1_Visible ;
+      private int edtavHmhing1c_Enabled ;
+      private int edtavHmhing1c_Visible ;
+      private int edtavHmhing1str_Backcolor ;
+      private int edtavHmhing1str_Enabled ;
+      private int edtavHmhing1str_Forecolor ;
+      private int edtavHmhing1str_Visible ;
+      private int edtavHmhing2_Enabled ;
+      private int edtavHmhing2_Visible ;
+      private int edtavHmhing2c_Enabled ;
+      private int edtavHmhing2c_Visible ;
+      private int edtavHmhing2str_Backcolor ;
+      private int edtavHmhing2str_Enabled ;
+      private int edtavHmhing2str_Forecolor ;
+      private int edtavHmhing2str_Visible ;
+      private int edtavHmhsal1_Enabled ;
+      private int edtavHmhsal1_Visible ;
+      private int edtavHmhsal1c_Enabled ;
+      private int edtavHmhsal1c_Visible ;
+      private int edtavHmhsal1str_Backcolor ;
+      private int edtavHmhsal1str_Enabled ;
+      private int edtavHmhsal1str_Forecolor ;
+      private int edtavHmhsal1str_Visible ;
+      private int edtavHmhsal2_Enabled ;
+      private int edtavHmhsal2_Visible ;
+      private int edtavHmhsal2c_Enabled ;
+      private int edtavHmhsal2c_Visible ;
+      private int edtavHmhsal2str_Backcolor ;
+      private int edtavHmhsal2str_Enabled ;
+      private int edtavHmhsal2str_Forecolor ;
+      private int edtavHmhsal2str_Visible ;
+      private int edtavHmid_Backcolor ;
+      private int edtavHmid_Enabled ;
+      private int edtavHmid_Forecolor ;
+      private int edtavHmid_Visible ;
+      private int edtavHmidc_Enabled ;
+      private int edtavHmidc_Visible ;
+      private int edtavLineasporpagina_Enabled ;
+      private int edtavLstconceptos_Backcolor ;
+      private int edtavLstconceptos_Enabled ;
+      private int edtavLstconceptos_Forecolor ;
+      private int edtavLstconceptos_Visible ;
+      private int edtavLsterroresavisos_Backcolor ;
+      private int edtavLsterroresavisos_Enabled ;
+      private int edtavLsterroresavisos_Forecolor ;
+      private int edtavLsterroresavisos_Visible ;
+      private int edtavMardiasemana_Enabled ;
+      private int edtavMarhing1_Enabled ;
+      private int edtavMarhing1_Visible ;
+      private int edtavMarhing1importado_Enabled ;
+      private int edtavMarhing1importado_Visible ;
+      private int edtavMarhing1str_Backcolor ;
+      private int edtavMarhing1str_Enabled ;
+      private int edtavMarhing1str_Forecolor ;
+      private int edtavMarhing1str_Visible ;
+      private int edtavMarhing2_Enabled ;
+      private int edtavMarhing2_Visible ;
+      private int edtavMarhing2importado_Enabled ;
+      private int edtavMarhing2importado_Visible ;
+      private int edtavMarhing2str_Backcolor ;
+      private int edtavMarhing2str_Enabled ;
+      private int edtavMarhing2str_Forecolor ;
+      private int edtavMarhing2str_Visible ;
+      private int edtavMarhsal1_Enabled ;
+      private int edtavMarhsal1_Visible ;
+      private int edtavMarhsal1importado_Enabled ;
+      private int edtavMarhsal1importado_Visible ;
+      private int edtavMarhsal1str_Backcolor ;
+      private int edtavMarhsal1str_Enabled ;
+      private int edtavMarhsal1str_Forecolor ;
+      private int edtavMarhsal1str_Visible ;
+      private int edtavMarhsal2_Enabled ;
+      private int edtavMarhsal2_Visible ;
+      private int edtavMarhsal2importado_Enabled ;
+      private int edtavMarhsal2importado_Visible ;
+      private int edtavMarhsal2str_Backcolor ;
+      private int edtavMarhsal2str_Enabled ;
+      private int edtavMarhsal2str_Forecolor ;
+      private int edtavMarhsal2str_Visible ;
+      private int edtavMarnrojornada_Enabled ;
+      private int edtavMarnrojornada_Visible ;
+      private int edtavMarobs2_Enabled ;
+      private int edtavMarobs2_Visible ;
+      private int edtavMmarcas_Backcolor ;
+      private int edtavMmarcas_Enabled ;
+      private int edtavMmarcas_Forecolor ;
+      private int edtavMmarcas_Visible ;
+      private int edtavTradesc_Enabled ;
+      private int edtavTraid_Enabled ;
+      private int idxLst ;
+      private int nGXsfl_58_fel_idx ;
+      private int nRC_GXsfl_58 ;
+      private int subGrdmarcas_Allbackcolor ;
+      private int subGrdmarcas_Backcolor ;
+      private decimal AV10MarHsExtras ;
+      private decimal AV11MarHsFaltadas ;
+      private decimal AV12MarHsNocturnas ;
+      private decimal AV131MarHsDPT ;
+      private decimal AV132MarHsHDE ;
+      private decimal AV13MarHsNormales ;
+      private decimal AV15MarMinLT ;
+      private decimal AV73MarHIng1Ant ;
+      private decimal AV76MarHIng2Ant ;
+      private decimal AV79MarHSal1Ant ;
+      private decimal AV82MarHSal2Ant ;
+      private decimal AV9MarHsExtNocturnas ;
+      private String AV100Supervisa ;
+      private String AV102TipoCronograma ;
+      private String AV103TipoCronogramaC ;
+      private String AV104TraDesc ;
+      private String AV111MMarcas ;
+      private String AV115MarHIng1Str ;
+      private String AV116MarHSal1Str ;
+      private String AV117MarHIng2Str ;
+      private String AV118MarHSal2Str ;
+      private String AV119HMHIng1Str ;
+      private String AV120HMHSal1Str ;
+      private String AV121HMHIng2Str ;
+      private String AV122HMHSal2Str ;
+      private String AV123CroHsExtrasStr ;
+      private String AV129btnEliJornada ;
+      private String AV134urlVolver ;
+      private String AV139es ;
+      private String AV141MarObs2 ;
+      private String AV151Btnmodificarmarcas_GXI ;
+      private String AV152Btnmodificarcrono_GXI ;
+      private String AV153Btncopiar_GXI ;
+      private String AV154Btnpegar_GXI ;
+      private String AV163Btnagregarjornada_GXI ;
+      private String AV164Btnelijornada_GXI ;
+      private String AV22btnAgregarJornada ;
+      private String AV23btnCopiar ;
+      private String AV25btnModificarCrono ;
+      private String AV26btnModificarMarcas ;
+      private String AV27btnPegar ;
+      private String AV28Cancela ;
+      private String AV36existe ;
+      private String AV44FunIdStr ;
+      private String AV46GHDesc ;
+      private String AV49GHIdAux ;
+      private String AV54HMDesc ;
+      private String AV5AudDescripcion ;
+      private String AV68MarDiaSemana ;
+      private String AV6ConDesc ;
+      private String AV87modo ;
+      private String ClassString ;
+      private String EvtGridId ;
+      private String EvtRowId ;
+      private String FormProcess ;
+      private String GXDecQS ;
+      private String GXEncryptionTmp ;
+      private String GXKey ;
+      private String GX_FocusControl ;
+      private String GXt_char1 ;
+      private String GXt_char2 ;
+      private String GXt_char4 ;
+      private String GXt_char5 ;
+      private String GXt_char7 ;
+      private String GXt_char8 ;
+      private String Gx_msg ;
+      private String ROClassString ;
+      private String StyleString ;
+      private String TempTags ;
+      private String bodyStyle ;
+      private String bttButton1_Internalname ;
+      private String bttButton1_Jsonclick ;
+      private String bttButton2_Internalname ;
+      private String bttButton2_Jsonclick ;
+      private String divGroup2table_Internalname ;
+      private String divMaintable_Internalname ;
+      private String divTable1_Internalname ;
+      private String divTable2_Internalname ;
+      private String divTable4_Internalname ;
+      private String divTable7_Internalname ;
+      private String edtavBtnagregarjornada_Internalname ;
+      private String edtavBtnagregarjornada_Jsonclick ;
+      private String edtavBtnagregarjornada_Tooltiptext ;
+      private String edtavBtncopiar_Internalname ;
+      private String edtavBtncopiar_Jsonclick ;
+      private String edtavBtnelijornada_Internalname ;
+      private String edtavBtnelijornada_Jsonclick ;
+      private String edtavBtnelijornada_Tooltiptext ;
+      private String edtavBtnmodificarcrono_Internalname ;
+      private String edtavBtnmodificarcrono_Jsonclick ;
+      private String edtavBtnmodificarmarcas_Internalname ;
+      private String edtavBtnmodificarmarcas_Jsonclick ;
+      private String edtavBtnpegar_Internalname ;
+      private String edtavBtnpegar_Jsonclick ;
+      private String edtavCroccid_Internalname ;
+      private String edtavCroccid_Jsonclick ;
+      private String edtavCroccidc_Internalname ;
+      private String edtavCroccidc_Jsonclick ;
+      private String edtavCrohsextras_Internalname ;
+      private String edtavCrohsextras_Jsonclick ;
+      private String edtavCrohsextrasc_Internalname ;
+      private String edtavCrohsextrasc_Jsonclick ;
+      private String edtavCrohsextrasstr_Internalname ;
+      private String edtavCrohsextrasstr_Jsonclick ;
+      private String edtavFecha_Internalname ;
+      private String edtavFecha_Jsonclick ;
+      private String edtavFunapenom_Internalname ;
+      private String edtavFunapenom_Jsonclick ;
+      private String edtavFunid_Internalname ;
+      private String edtavFunid_Jsonclick ;
+      private String edtavFunidstr_Internalname ;
+      private String edtavFunidstr_Jsonclick ;
+      private String edtavFunordpmov_Internalname ;
+      private String edtavFunordpmov_Jsonclick ;
+      private String edtavGhdesc_Internalname ;
+      private String edtavGhdesc_Jsonclick ;
+      private String edtavGhdescfun_Internalname ;
+      private String edtavGhdescfun_Jsonclick ;
+      private String edtavGhid_Internalname ;
+      private String edtavGhid_Jsonclick ;
+      private String edtavGhidfun_Internalname ;
+      private String edtavGhidfun_Jsonclick ;
+      private String edtavHmdesc_Internalname ;
+      private String edtavHmdesc_Jsonclick ;
+      private String edtavHmhing1_Internalname ;
+      private String edtavHmhing1_Jsonclick ;
+      private String edtavHmhing1c_Internalname ;
+      private String edtavHmhing1c_Jsonclick ;
+      private String edtavHmhing1str_Internalname ;
+      private String edtavHmhing1str_Jsonclick ;
+      private String edtavHmhing2_Internalname ;
+      private String edtavHmhing2_Jsonclick ;
+      private String edtavHmhing2c_Internalname ;
+      private String edtavHmhing2c_Jsonclick ;
+      private String edtavHmhing2str_Internalname ;
+      private String edtavHmhing2str_Jsonclick ;
+      private String edtavHmhsal1_Internalname ;
+      private String edtavHmhsal1_Jsonclick ;
+      private String edtavHmhsal1c_Internalname ;
+      private String edtavHmhsal1c_Jsonclick ;
+      private String edtavHmhsal1str_Internalname ;
+      private String edtavHmhsal1str_Jsonclick ;
+      private String edtavHmhsal2_Internalname ;
+      private String edtavHmhsal2_Jsonclick ;
+      private String edtavHmhsal2c_Internalname ;
+      private String edtavHmhsal2c_Jsonclick ;
+      private String edtavHmhsal2str_Internalname ;
+      private String edtavHmhsal2str_Jsonclick ;
+      private String edtavHmid_Internalname ;
+      private String edtavHmid_Jsonclick ;
+      private String edtavHmidc_Internalname ;
+      private String edtavHmidc_Jsonclick ;
+      private String edtavLineasporpagina_Internalname ;
+      private String edtavLineasporpagina_Jsonclick ;
+      private String edtavLstconceptos_Internalname ;
+      private String edtavLstconceptos_Jsonclick ;
+      private String edtavLsterroresavisos_Internalname ;
+      private String edtavLsterroresavisos_Jsonclick ;
+      private String edtavMardiasemana_Internalname ;
+      private String edtavMardiasemana_Jsonclick ;
+      private String edtavMarhing1_Internalname ;
+      private String edtavMarhing1_Jsonclick ;
+      private String edtavMarhing1importado_Internalname ;
+      private String edtavMarhing1importado_Jsonclick ;
+      private String edtavMarhing1str_Internalname ;
+      private String edtavMarhing1str_Jsonclick ;
+      private String edtavMarhing2_Internalname ;
+      private String edtavMarhing2_Jsonclick ;
+      private String edtavMarhing2importado_Internalname ;
+      private String edtavMarhing2importado_Jsonclick ;
+      private String edtavMarhing2str_Internalname ;
+      private String edtavMarhing2str_Jsonclick ;
+      private String edtavMarhsal1_Internalname ;
+      private String edtavMarhsal1_Jsonclick ;
+      private String edtavMarhsal1importado_Internalname ;
+      private String edtavMarhsal1importado_Jsonclick ;
+      private String edtavMarhsal1str_Internalname ;
+      private String edtavMarhsal1str_Jsonclick ;
+      private String edtavMarhsal2_Internalname ;
+      private String edtavMarhsal2_Jsonclick ;
+      private String edtavMarhsal2importado_Internalname ;
+      private String edtavMarhsal2importado_Jsonclick ;
+      private String edtavMarhsal2str_Internalname ;
+      private String edtavMarhsal2str_Jsonclick ;
+      private String edtavMarnrojornada_Internalname ;
+      private String edtavMarnrojornada_Jsonclick ;
+      private String edtavMarobs2_Internalname ;
+      private String edtavMarobs2_Jsonclick ;
+      private String edtavMmarcas_Internalname ;
+      private String edtavMmarcas_Jsonclick ;
+      private String edtavTradesc_Internalname ;
+      private String edtavTradesc_Jsonclick ;
+      private String edtavTraid_Internalname ;
+      private String edtavTraid_Jsonclick ;
+      private String grpGroup1_Internalname ;
+      private String grpGroup2_Internalname ;
+      private String gxfirstwebparm ;
+      private String gxfirstwebparm_bkp ;
+      private String imgImgbuscalugartrabajo_Internalname ;
+      private String imgImgbuscalugartrabajo_Jsonclick ;
+      private String imgImgbuscaturno_Internalname ;
+      private String imgImgbuscaturno_Jsonclick ;
+      private String lblTextblock11_Internalname ;
+      private String lblTextblock11_Jsonclick ;
+      private String lblTextblock12_Internalname ;
+      private String lblTextblock12_Jsonclick ;
+      private String lblTextblock16_Internalname ;
+      private String lblTextblock16_Jsonclick ;
+      private String lblTxt_grupomarcas_Caption ;
+      private String lblTxt_grupomarcas_Internalname ;
+      private String lblTxt_grupomarcas_Jsonclick ;
+      private String sDynURL ;
+      private String sEvt ;
+      private String sEvtType ;
+      private String sGXsfl_58_fel_idx ;
+      private String sImgUrl ;
+      private String sPrefix ;
+      private String sStyleString ;
+      private String scmdbuf ;
+      private String subGrdmarcas_Class ;
+      private String subGrdmarcas_Header ;
+      private String subGrdmarcas_Internalname ;
+      private String subGrdmarcas_Linesclass ;
+      private String tblTable6_Internalname ;
+      private String wcpOAV87modo ;
+      private DateTime AV92pMarFecha ;
+      private DateTime wcpOAV92pMarFecha ;
+      private bool AV124HizoLoadFuncionario ;
+      private bool AV128hayMarcas ;
+      private bool AV129btnEliJornada_IsBlob ;
+      private bool AV22btnAgregarJornada_IsBlob ;
+      private bool AV23btnCopiar_IsBlob ;
+      private bool AV25btnModificarCrono_IsBlob ;
+      private bool AV26btnModificarMarcas_IsBlob ;
+      private bool AV27btnPegar_IsBlob ;
+      private bool AV53hayDatos ;
+      private bool Rfr0gs ;
+      private bool entryPointCalled ;
+      private bool gx_refresh_fired ;
+      private bool n1108FunSModMar ;
+      private bool n129TraId ;
+      private bool n130TraDesc ;
+      private bool n1319HMConDPT ;
+      private bool n1320HMConHDE ;
+      private bool n151FunFecBaja ;
+      private bool n642HMConHNor ;
+      private bool n644HMConHExtr ;
+      private bool n646HMConHNoc ;
+      private bool n648HMConHENoc ;
+      private bool n650HMConJorna ;
+      private bool n652HMConDiaFa ;
+      private bool n654HMConHsFal ;
+      private bool n656HMConCLT ;
+      private bool n658HMConMLT ;
+      private bool returnInSub ;
+      private bool toggleJsOutput ;
+      private bool wbErr ;
+      private bool wbLoad ;
+      private short[] AV106VecConHorMarcas ;
+      private short[] H000W2_A1108FunSModMar ;
+      private short[] H000W3_A1107MarNroJorn ;
+      private short[] H000W4_A1107MarNroJorn ;
+      private short[] H000W5_A129TraId ;
+      private short[] H000W5_A82FunAL ;
+      private short[] H000W6_A129TraId ;
+      private short[] H000W7_A1319HMConDPT ;
+      private short[] H000W7_A1320HMConHDE ;
+      private short[] H000W7_A385HMId ;
+      private short[] H000W7_A629HMFormula ;
+      private short[] H000W7_A642HMConHNor ;
+      private short[] H000W7_A644HMConHExtr ;
+      private short[] H000W7_A646HMConHNoc ;
+      private short[] H000W7_A648HMConHENoc ;
+      private short[] H000W7_A650HMConJorna ;
+      private short[] H000W7_A652HMConDiaFa ;
+      private short[] H000W7_A654HMConHsFal ;
+      private short[] H000W7_A656HMConCLT ;
+      private short[] H000W7_A658HMConMLT ;
+      private int[] H000W2_A81FunId ;
+      private int[] H000W3_A81FunId ;
+      private int[] H000W4_A81FunId ;
+      private int[] H000W5_A81FunId ;
+      private decimal[] H000W3_A1427MarHIng1Im ;
+      private decimal[] H000W3_A1428MarHSal1Im ;
+      private decimal[] H000W3_A1429MarHIng2Im ;
+      private decimal[] H000W3_A1430MarHSal2Im ;
+      private decimal[] H000W3_A781MarHIng1 ;
+      private decimal[] H000W3_A782MarHSal1 ;
+      private decimal[] H000W3_A783MarHIng2 ;
+      private decimal[] H000W3_A784MarHSal2 ;
+      private decimal[] H000W4_A1427MarHIng1Im ;
+      private decimal[] H000W4_A1428MarHSal1Im ;
+      private decimal[] H000W4_A1429MarHIng2Im ;
+      private decimal[] H000W4_A1430MarHSal2Im ;
+      private decimal[] H000W4_A781MarHIng1 ;
+      private decimal[] H000W4_A782MarHSal1 ;
+      private decimal[] H000W4_A783MarHIng2 ;
+      private decimal[] H000W4_A784MarHSal2 ;
+      private String[] H000W3_A1120MMarcas ;
+      private String[] H000W3_A1431MarObs2 ;
+      private String[] H000W4_A1120MMarcas ;
+      private String[] H000W4_A1431MarObs2 ;
+      private String[] H000W6_A130TraDesc ;
+      private DateTime[] H000W3_A780MarFecha ;
+      private DateTime[] H000W4_A780MarFecha ;
+      private DateTime[] H000W5_A151FunFecBaja ;
+      private bool[] H000W2_n1108FunSModMar ;
+      private bool[] H000W5_n129TraId ;
+      private bool[] H000W5_n151FunFecBaja ;
+      private bool[] H000W6_n129TraId ;
+      private bool[] H000W6_n130TraDesc ;
+      private bool[] H000W7_n1319HMConDPT ;
+      private bool[] H000W7_n1320HMConHDE ;
+      private bool[] H000W7_n642HMConHNor ;
+      private bool[] H000W7_n644HMConHExtr ;
+      private bool[] H000W7_n646HMConHNoc ;
+      private bool[] H000W7_n648HMConHENoc ;
+      private bool[] H000W7_n650HMConJorna ;
+      private bool[] H000W7_n652HMConDiaFa ;
+      private bool[] H000W7_n654HMConHsFal ;
+      private bool[] H000W7_n656HMConCLT ;
+      private bool[] H000W7_n658HMConMLT ;
+      private GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> AV137SDTFuncSupervisados ;
+      private SdtSDTFuncSupervisados_SDTFuncSupervisadosItem AV138SDTFuncSupervisadosItem ;
+      private GXWindow AV147Window ;
+      private GXBaseCollection<SdtSDTTurnosSupervisados_SDTTurnosSupervisadosItem> AV19SDTTurnosSupervisados ;
+      private GXBaseCollection<SdtSDTTurnosSupervisados_SDTTurnosSupervisadosItem> GXt_objcol_SdtSDTTurnosSupervisados_SDTTurnosSupervisadosItem10 ;
+      private IGxSession AV20WebSession ;
+      private GXBaseCollection<SdtSDTMarDiaFuncs_SDTMarDiaFuncsItem> AV96SDTMarDiaFuncs ;
+      private SdtSDTMarDiaFuncs_SDTMarDiaFuncsItem AV97SDTMarDiaFuncsItem ;
+      private msglist BackMsgLst ;
+      private msglist LclMsgLst ;
+      private GXWebForm Form ;
+      private GXWebColumn GrdmarcasColumn ;
+      private GXWebRow GrdmarcasRow ;
+      private IDataStoreProvider pr_default ;
+      private IGxDataStore dsDefault ;
+   }
+
 }

@@ -1,7 +1,6 @@
 // Stand-in for the GeneXus runtime (GxClasses): the web side of the execution context (request, response, cookies,
 // page output, redirection, pop-ups, images), written from its callers in src/ (the web panel marcasdia).
-// Pages are written whole as plain HTML: no GeneXus client scripts (only the page's own), no Ajax responses (PLAN.md 3
-// and 6).
+// Pages are written whole as plain HTML: no GeneXus client scripts (only the page's own), no Ajax responses.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -223,7 +222,7 @@ namespace GeneXus.Application
       public string GetBrowserVersion( ) { return ""; }
       public string GetBuildNumber( int build ) { return build.ToString(CultureInfo.InvariantCulture); }
 
-      /* Ajax responses are out of scope (PLAN.md 6): empty. */
+      /* Ajax responses are out of scope: empty. */
       public string getJSONResponse( ) { return ""; }
       public void DispatchAjaxCommands( )
       {

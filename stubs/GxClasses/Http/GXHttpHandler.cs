@@ -1,7 +1,7 @@
 // Stand-in for the GeneXus runtime (GxClasses): the base classes of the web objects (GXHttpHandler, the data area
 // of a web panel, its master page), written from their callers in src/ (the web panel marcasdia and its master page).
 // A page is an ASP.NET handler: the context is made over the HTTP context and webExecute writes the whole page as
-// plain HTML; a form posts "_EventName" with the event the page dispatches. Ajax calls are refused (PLAN.md 6).
+// plain HTML; a form posts "_EventName" with the event the page dispatches. Ajax calls are refused.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -130,7 +130,7 @@ namespace GeneXus.Http
       protected void disableJsOutput( ) { jsOutputEnabled = false; }
       protected bool isJsOutputEnabled( ) { return jsOutputEnabled; }
 
-      /* Ajax calls (out of scope, PLAN.md 6): only plain page requests are valid. */
+      /* Ajax calls (out of scope): only plain page requests are valid. */
       protected string DecryptAjaxCall( string value ) { return value; }
       protected bool IsValidAjaxCall( bool insideAjaxCall ) { return !insideAjaxCall; }
       protected void setAjaxCallMode( ) { ajaxCallMode = true; }

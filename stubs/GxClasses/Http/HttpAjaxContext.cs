@@ -1,6 +1,6 @@
 // Stand-in for the GeneXus runtime (GxClasses): the state a page keeps for its next post (hidden values, pop-ups
 // to show), written from its callers in src/ (the web panel marcasdia). The Ajax answers that GeneXus also builds
-// here are out of scope (PLAN.md 6).
+// here are out of scope.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

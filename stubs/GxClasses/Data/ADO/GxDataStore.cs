@@ -75,7 +75,7 @@ namespace GeneXus.Data.ADO
          Directory.CreateDirectory(folder);
          string file = Path.Combine(folder, database + ".db");
          bool create = !File.Exists(file);
-         db = new SqliteConnection("Data Source=" + file + ";Version=3;DefaultTimeout=30");
+         db = new SqliteConnection("Data Source=" + file + ";Version=3;Default Timeout=30");
          db.Open();
          if ( create )
             using ( SqliteCommand cmd = new SqliteCommand(File.ReadAllText(GxContext.AppPath(Config.Get("SchemaFile"))), db) )

@@ -13,7 +13,7 @@ namespace GeneXus.Data.NTier.ADO
 {
    public class GxSqliteStatement : IFieldSetter
    {
-      static readonly DateTime EmptyDate = new DateTime(1753, 1, 1);
+      internal static readonly DateTime EmptyDate = new DateTime(1753, 1, 1);
       readonly GxDataStore store;
       readonly SqliteCommand cmd;
       readonly short[] skip;
@@ -112,7 +112,7 @@ namespace GeneXus.Data.NTier.ADO
             return DateTime.MinValue;
          object v = Value(col);
          DateTime d = v is DateTime ? (DateTime)v : DateTime.Parse(Convert.ToString(v, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-         return d.Date <= new DateTime(1753, 1, 1) ? DateTime.MinValue : d.Date;
+         return d.Date <= GxSqliteStatement.EmptyDate ? DateTime.MinValue : d.Date;
       }
    }
 }

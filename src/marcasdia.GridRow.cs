@@ -1,12 +1,10 @@
 using System;
-using System.Drawing;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
-using System.Security;
 using GeneXus;
 using GeneXus.Application;
 using GeneXus.Data;

@@ -1,4 +1,3 @@
-using System.Data.Common;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
@@ -10,7 +9,6 @@ using GeneXus.Web.Security;
 using GeneXus.Http;
 using System.Resources;
 using System.Web.SessionState;
-using System.Data.Odbc;
 
 namespace GeneXus.Programs
 {

@@ -1,5 +1,4 @@
 using GeneXus.Http;
-using System.Drawing.Printing;
 using System.Web.Security;
 using System.Web.SessionState;
 using System.Web.UI;

@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using System.Web;
-using System.Data.SqlClient;
 using System.Resources;
 using GeneXus.Application;
 using GeneXus.Data;

@@ -12,7 +12,6 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using System.Web.SessionState;
-using System.Net.Mail;
 namespace GeneXus.Programs {
 	public partial class marcasdia : GXDataArea , System.Web.SessionState.IRequiresSessionState
 	{

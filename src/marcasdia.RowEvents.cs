@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using GeneXus;
 using GeneXus.Data;
 using GeneXus.Application;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlTypes;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;

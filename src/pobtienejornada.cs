@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Xml.Serialization;
 using System.Web;
-using System.IO.Compression;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.ADO;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;

@@ -20,20 +20,20 @@ namespace GeneXus.Programs
       {
          context = new GxContext(  );
          DataStoreUtil.LoadDataStores( context);
-         dsTELLAVIO_MASTER = (IGxDataStore) context.GetDataStore("TELLAVIO_MASTER");
-         dsMaster = (IGxDataStore) context.GetDataStore("Master");
-         dsDefault = (IGxDataStore) context.GetDataStore("Default");
+         dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+         dsMaster = context.GetDataStore("Master");
+         dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public funidessupervisor( IGxContext context )
       {
          this.context = context;
          IsMain = false;
-         dsTELLAVIO_MASTER = (IGxDataStore) context.GetDataStore("TELLAVIO_MASTER");
-         dsMaster = (IGxDataStore) context.GetDataStore("Master");
-         dsDefault = (IGxDataStore) context.GetDataStore("Default");
+         dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+         dsMaster = context.GetDataStore("Master");
+         dsDefault = context.GetDataStore("Default");
       }
 
       public void execute( int aP0_FunId ,
@@ -44,7 +44,7 @@ namespace GeneXus.Programs
          this.AV10FunId = aP0_FunId;
          this.AV13modalidad = aP1_modalidad;
          this.AV9es = "" ;
-         this.AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "FennoVanv2") ;
+         this.AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2") ;
          initialize();
          executePrivate();
          aP2_es=this.AV9es;
@@ -69,7 +69,7 @@ namespace GeneXus.Programs
          objfunidessupervisor.AV10FunId = aP0_FunId;
          objfunidessupervisor.AV13modalidad = aP1_modalidad;
          objfunidessupervisor.AV9es = "" ;
-         objfunidessupervisor.AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "FennoVanv2") ;
+         objfunidessupervisor.AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2") ;
          objfunidessupervisor.context.SetSubmitInitialConfig(context);
          objfunidessupervisor.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objfunidessupervisor);
@@ -243,7 +243,7 @@ namespace GeneXus.Programs
       public override void initialize( )
       {
          AV9es = "";
-         AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "FennoVanv2");
+         AV14SDTFuncSupervisados = new GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem>( context, "SDTFuncSupervisadosItem", "GenteAGv2");
          GXt_char1 = "";
          scmdbuf = "";
          P00732_A1291SupFunAId = new short[1] ;

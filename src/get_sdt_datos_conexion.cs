@@ -13,7 +13,7 @@ namespace GeneXus.Programs {
          context = new GxContext( ) ;
          DataStoreUtil.LoadDataStores( context );
          IsMain = true ;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public get_sdt_datos_conexion( IGxContext context )

@@ -15,7 +15,7 @@ namespace GeneXus.Programs
 			context = new GeneXus.Application.GxContext();
 			DataStoreUtil.LoadDataStores(context);
 			IsMain = true;
-			context.SetDefaultTheme("FennovanCarmine");
+			context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public get_sdtglobal( GeneXus.Application.IGxContext context )

@@ -16,7 +16,7 @@ public getfunadescripcion( )
 	context = new GeneXus.Application.GxContext( );
 	DataStoreUtil.LoadDataStores( context);
 	IsMain = true;
- dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+ dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
  dsMaster = context.GetDataStore("Master");
  dsDefault = context.GetDataStore("Default");
  this.context.SetDefaultTheme("GenteagCarmine");
@@ -26,7 +26,7 @@ public getfunadescripcion( IGxContext context )
 {
 	this.context = context;
 	IsMain = false;
-	dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+	dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
 	dsMaster = context.GetDataStore("Master");
 	dsDefault = context.GetDataStore("Default");
 }
@@ -133,7 +133,7 @@ private IDataStoreProvider pr_default ;
 private short[] P007Q2_A1205FunAId ;
 private String[] P007Q2_A1215FunADescri ;
 private String aP1_FunADescripcion ;
-private IGxDataStore dsSAICO_MASTER;
+private IGxDataStore dsTELLAVIO_MASTER;
 private IGxDataStore dsMaster;
 private IGxDataStore dsDefault;
 }

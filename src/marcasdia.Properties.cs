@@ -18,7 +18,7 @@ namespace GeneXus.Programs {
 
       public override void initialize_properties( )
       {
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
          if ( context.isSpaRequest( ) )
          {
             disableJsOutput();

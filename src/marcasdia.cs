@@ -15,7 +15,7 @@ namespace GeneXus.Programs {
          DataStoreUtil.LoadDataStores( context);
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public marcasdia( IGxContext context )

@@ -23,7 +23,7 @@ namespace GeneXus.Programs {
          dsMaster = context.GetDataStore("Master");
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public pcalcho1( IGxContext context )

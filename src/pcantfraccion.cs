@@ -12,7 +12,7 @@ namespace GeneXus.Programs
 			context = new GeneXus.Application.GxContext();
 			DataStoreUtil.LoadDataStores(context);
 			IsMain = true;
-			context.SetDefaultTheme("FennovanCarmine");
+			context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public pcantfraccion( GeneXus.Application.IGxContext context )

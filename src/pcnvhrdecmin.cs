@@ -12,7 +12,7 @@ namespace GeneXus.Programs {
          context = new GxContext( );
          DataStoreUtil.LoadDataStores( context);
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public pcnvhrdecmin( IGxContext context )

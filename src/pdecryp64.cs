@@ -17,7 +17,7 @@ public class pdecryp64 : GXProcedure
       context = new GxContext( );
       DataStoreUtil.LoadDataStores( context);
       IsMain = true;
-      context.SetDefaultTheme("FennovanCarmine");
+      context.SetDefaultTheme("GenteagCarmine");
    }
 
    public pdecryp64( IGxContext context )

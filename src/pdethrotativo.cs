@@ -13,7 +13,7 @@ public class pdethrotativo : GXProcedure
 		context = new GxContext( ) ;
 		DataStoreUtil.LoadDataStores( context);
 		IsMain = true ;
-		context.SetDefaultTheme("FennovanCarmine");
+		context.SetDefaultTheme("GenteagCarmine");
 	}
 
 	public pdethrotativo( IGxContext context )

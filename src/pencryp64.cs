@@ -11,7 +11,7 @@ namespace GeneXus.Programs {
 			context = new GxContext( ) ;
 			DataStoreUtil.LoadDataStores( context);
 				IsMain = true;
-				context.SetDefaultTheme("FennovanCarmine");
+				context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public pencryp64( IGxContext context )

@@ -13,18 +13,18 @@ namespace GeneXus.Programs {
 		{
 			context = new GxContext( ) ;
 			DataStoreUtil.LoadDataStores( context);
-			dsSAICO_MASTER = this.context.GetDataStore("SAICO_MASTER");
+			dsTELLAVIO_MASTER = this.context.GetDataStore("TELLAVIO_MASTER");
 			dsMaster = this.context.GetDataStore("Master");
 			dsDefault = this.context.GetDataStore("Default");
 				IsMain = true;
-				context.SetDefaultTheme("FennovanCarmine");
+				context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public pesferiado( IGxContext context )
 		{
 			this.context = context;
 			IsMain = false;
-			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
 			dsMaster = context.GetDataStore("Master");
 			dsDefault = context.GetDataStore("Default");
 		}
@@ -130,7 +130,7 @@ namespace GeneXus.Programs {
 		private string scmdbuf ;
 		private string A104CalFchDesc ;
 		private DateTime A103CalFerFch ;
-		private IGxDataStore dsSAICO_MASTER ;
+		private IGxDataStore dsTELLAVIO_MASTER ;
 		private IGxDataStore dsMaster ;
 		private IGxDataStore dsDefault ;
 		private IDataStoreProvider pr_default ;

@@ -16,7 +16,7 @@ public pgetatrcdes( )
 	context = new GeneXus.Application.GxContext( );
 	DataStoreUtil.LoadDataStores( context);
 	IsMain = true;
- dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+ dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
  dsMaster = context.GetDataStore("Master");
  dsDefault = context.GetDataStore("Default");
  this.context.SetDefaultTheme("GenteagCarmine");
@@ -26,7 +26,7 @@ public pgetatrcdes( IGxContext context )
 {
 	this.context = context;
 	IsMain = false;
-	dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+	dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
 	dsMaster = context.GetDataStore("Master");
 	dsDefault = context.GetDataStore("Default");
 }
@@ -140,7 +140,7 @@ private String[] P008M2_A1293AtrCCod ;
 private String[] P008M2_A1294AtrCDes ;
 private bool[] P008M2_n1294AtrCDes ;
 private String aP2_Descripcion ;
-private IGxDataStore dsSAICO_MASTER;
+private IGxDataStore dsTELLAVIO_MASTER;
 private IGxDataStore dsMaster;
 private IGxDataStore dsDefault;
 }

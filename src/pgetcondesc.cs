@@ -13,18 +13,18 @@ namespace GeneXus.Programs {
 		{
 			context = new GxContext( ) ;
 			DataStoreUtil.LoadDataStores( context);
-			dsSAICO_MASTER = this.context.GetDataStore("SAICO_MASTER");
+			dsTELLAVIO_MASTER = this.context.GetDataStore("TELLAVIO_MASTER");
 			dsMaster = this.context.GetDataStore("Master");
 			dsDefault = this.context.GetDataStore("Default");
 				IsMain = true;
-				context.SetDefaultTheme("FennovanCarmine");
+				context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public pgetcondesc( IGxContext context )
 		{
 			this.context = context;
 			IsMain = false;
-			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
 			dsMaster = context.GetDataStore("Master");
 			dsDefault = context.GetDataStore("Default");
 		}
@@ -127,7 +127,7 @@ namespace GeneXus.Programs {
 		private string scmdbuf ;
 		private string A29ConDesc ;
 		private bool n29ConDesc ;
-		private IGxDataStore dsSAICO_MASTER ;
+		private IGxDataStore dsTELLAVIO_MASTER ;
 		private IGxDataStore dsMaster ;
 		private IGxDataStore dsDefault ;
 		private string aP1_ConDesc ;

@@ -17,7 +17,7 @@ public pgetfunapenom( )
  dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
  dsMaster = context.GetDataStore("Master");
  dsDefault = context.GetDataStore("Default");
- this.context.SetDefaultTheme("FennovanCarmine");
+ this.context.SetDefaultTheme("GenteagCarmine");
 }
 
 public pgetfunapenom( IGxContext context )

@@ -16,7 +16,7 @@ namespace GeneXus.Programs {
          dsMaster = context.GetDataStore("Master");
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public pgrabacronograma( IGxContext context )

@@ -18,7 +18,7 @@ namespace GeneXus.Programs
          context = new GxContext(  );
          DataStoreUtil.LoadDataStores( context);
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public plarfijn( IGxContext context )

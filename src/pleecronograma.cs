@@ -14,7 +14,7 @@ namespace GeneXus.Programs {
          dsMaster = context.GetDataStore("Master");
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public pleecronograma( GeneXus.Application.IGxContext context )

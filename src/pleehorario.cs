@@ -18,7 +18,7 @@ namespace GeneXus.Programs
          dsMaster = context.GetDataStore("Master");
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public pleehorario( IGxContext context )

@@ -16,7 +16,7 @@ namespace GeneXus.Programs {
 			dsMaster = this.context.GetDataStore("Master");
 			dsDefault = this.context.GetDataStore("Default");
 			IsMain = true;
-			context.SetDefaultTheme("FennovanCarmine");
+			context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public pmovmar1( IGxContext context )

@@ -16,7 +16,7 @@ public pobtienejornada( )
 	context = new GeneXus.Application.GxContext( );
 	DataStoreUtil.LoadDataStores( context);
 	IsMain = true;
- dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+ dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
  dsMaster = context.GetDataStore("Master");
  dsDefault = context.GetDataStore("Default");
  this.context.SetDefaultTheme("GenteagCarmine");
@@ -26,7 +26,7 @@ public pobtienejornada( IGxContext context )
 {
 	this.context = context;
 	IsMain = false;
-	dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+	dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
 	dsMaster = context.GetDataStore("Master");
 	dsDefault = context.GetDataStore("Default");
 }
@@ -232,7 +232,7 @@ private String scmdbuf ;
 private String A383CroGHId ;
 private DateTime AV10CroFecha ;
 private DateTime A378CroFecha ;
-private IGxDataStore dsSAICO_MASTER;
+private IGxDataStore dsTELLAVIO_MASTER;
 private IGxDataStore dsMaster;
 private IGxDataStore dsDefault;
 private DateTime aP0_CroFecha ;

@@ -19,7 +19,7 @@ public class ppargn40 : GXProcedure
 		dsMaster = context.GetDataStore("Master");
 		dsDefault = context.GetDataStore("Default");
 		IsMain = true ;
-		context.SetDefaultTheme("FennovanCarmine");
+		context.SetDefaultTheme("GenteagCarmine");
 	}
 
 	public ppargn40( IGxContext context )

@@ -14,20 +14,20 @@ namespace GeneXus.Programs
 		{
 			context = new GeneXus.Application.GxContext();
 			DataStoreUtil.LoadDataStores(context);
-			dsTELLAVIO_MASTER = (IGxDataStore) context.GetDataStore("TELLAVIO_MASTER");
-			dsMaster = (IGxDataStore) context.GetDataStore("Master");
-			dsDefault = (IGxDataStore) context.GetDataStore("Default");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
 			IsMain = true;
-			context.SetDefaultTheme("FennovanCarmine");
+			context.SetDefaultTheme("GenteagCarmine");
 		}
 
 		public pparlc( GeneXus.Application.IGxContext context )
 		{
 			this.context = context;
 			IsMain = false;
-			dsTELLAVIO_MASTER = (IGxDataStore) context.GetDataStore("TELLAVIO_MASTER");
-			dsMaster = (IGxDataStore) context.GetDataStore("Master");
-			dsDefault = (IGxDataStore) context.GetDataStore("Default");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
 		}
 
 		public void execute( ref string aP0_ParTabla ,

@@ -19,7 +19,7 @@ public class pparlf : GXProcedure
 		dsMaster = context.GetDataStore("Master");
 		dsDefault = context.GetDataStore("Default");
 		IsMain = true ;
-		context.SetDefaultTheme("FennovanCarmine");
+		context.SetDefaultTheme("GenteagCarmine");
 	}
 
 	public pparlf( IGxContext context )

@@ -17,7 +17,7 @@ public class pparln40 : GXProcedure
 		dsMaster = context.GetDataStore("Master");
 		dsDefault = context.GetDataStore("Default");
 		IsMain = true ;
-		context.SetDefaultTheme("FennovanCarmine");
+		context.SetDefaultTheme("GenteagCarmine");
 	}
 
 	public pparln40( IGxContext context )

@@ -19,7 +19,7 @@ namespace GeneXus.Programs
          context = new GxContext(  );
          DataStoreUtil.LoadDataStores( context);
          IsMain = true;
-         context.SetDefaultTheme("FennovanCarmine");
+         context.SetDefaultTheme("GenteagCarmine");
       }
 
       public set_sdt_datos_conexion( IGxContext context )

@@ -18,7 +18,7 @@ namespace GeneXus.Programs
 		{
 			context = new GxContext( ) ;
          DataStoreUtil.LoadDataStores( context);
-			dsSAICO_MASTER = this.context.GetDataStore("SAICO_MASTER");
+			dsTELLAVIO_MASTER = this.context.GetDataStore("TELLAVIO_MASTER");
 			dsMaster = this.context.GetDataStore("Master");
 			dsDefault = this.context.GetDataStore("Default");
 			IsMain = true;
@@ -29,7 +29,7 @@ namespace GeneXus.Programs
 		{
 			this.context = context;
 			IsMain = false;
-			dsSAICO_MASTER = context.GetDataStore("SAICO_MASTER");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
 			dsMaster = context.GetDataStore("Master");
 			dsDefault = context.GetDataStore("Default");
 		}
@@ -191,7 +191,7 @@ namespace GeneXus.Programs
       private int[] P002Z3_A1290SupFunId ;
       private string aP3_Supervisa ;
       private SdtsdtGlobal AV9SdtGlobal ;
-      private IGxDataStore dsSAICO_MASTER ;
+      private IGxDataStore dsTELLAVIO_MASTER ;
       private IGxDataStore dsMaster ;
       private IGxDataStore dsDefault ;
    }

@@ -13,7 +13,7 @@ namespace GeneXus.Programs {
    {
       protected void E140W2( )
       {
-         /* 'DoVOLVER' Routine */
+         /* Enter Routine */
          returnInSub = false;
          nRC_GXsfl_58 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_58"), ",", "."));
          nGXsfl_58_fel_idx = 0;
@@ -347,7 +347,7 @@ namespace GeneXus.Programs {
 
       protected void E150W2( )
       {
-         /* 'DoAyuda' Routine */
+         /* 'AYUDA' Routine */
          returnInSub = false;
          if ( string.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
          {

@@ -251,12 +251,12 @@ namespace GeneXus.Programs {
             }
             else if ( StringUtil.StrCmp(AV25FuncionAux, "B") == 0 )
             {
-               /* Using cursor P002T6 */
+               /* Using cursor P002T4 */
                pr_default.execute(2, new Object[] {A378CroFecha, A379CroFunId, A1104CroNroJorn, A383CroGHId});
                pr_default.close(2);
                dsDefault.SmartCacheProvider.SetUpdated("Cronogra");
             }
-            /* Using cursor P002T7 */
+            /* Using cursor P002T5 */
             pr_default.execute(3, new Object[] {n385HMId, A385HMId, n388CroHIng1, A388CroHIng1, n389CroHSal1, A389CroHSal1, n390CroHIng2, A390CroHIng2, n391CroHSal2, A391CroHSal2, n387CroHsExtra, A387CroHsExtra, n1105CroCCId, A1105CroCCId, A378CroFecha, A379CroFunId, A1104CroNroJorn, A383CroGHId});
             pr_default.close(3);
             dsDefault.SmartCacheProvider.SetUpdated("Cronogra");
@@ -301,7 +301,7 @@ namespace GeneXus.Programs {
                }
                A1105CroCCId = AV19CroCCId;
                n1105CroCCId = false;
-               /* Using cursor P002T9 */
+               /* Using cursor P002T6 */
                pr_default.execute(4, new Object[] {A378CroFecha, A379CroFunId, A1104CroNroJorn, A383CroGHId, n385HMId, A385HMId, n387CroHsExtra, A387CroHsExtra, n388CroHIng1, A388CroHIng1, n389CroHSal1, A389CroHSal1, n390CroHIng2, A390CroHIng2, n391CroHSal2, A391CroHSal2, n1105CroCCId, A1105CroCCId});
                pr_default.close(4);
                dsDefault.SmartCacheProvider.SetUpdated("Cronogra");

@@ -399,15 +399,6 @@ namespace GeneXus.Programs
        }
     }
 
-    void IDataStoreHelper.setParameters(
-      int cursor,
-      IFieldSetter stmt,
-      Object[] parms
-      )
-    {
-       base.setParameters( cursor, stmt, parms ) ;
-    }
-
  }
 
 }

@@ -172,9 +172,6 @@ public void getResults( int cursor ,
 	}
 }
 
-void IDataStoreHelper.setParameters(int cursor, IFieldSetter handler, Object[] buf)
-{ base.setParameters(cursor, handler, buf); }
-
 }
 
 }

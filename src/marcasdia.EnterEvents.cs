@@ -19,7 +19,7 @@ namespace GeneXus.Programs {
          nGXsfl_58_fel_idx = 0;
          while ( nGXsfl_58_fel_idx < nRC_GXsfl_58 )
          {
-            nGXsfl_58_fel_idx = (short)(((subGrdmarcas_Islastpage==1)&&(nGXsfl_58_fel_idx+1>subGrdmarcas_fnc_Recordsperpage( )) ? 1 : nGXsfl_58_fel_idx+1));
+            nGXsfl_58_fel_idx = ((subGrdmarcas_Islastpage==1)&&(nGXsfl_58_fel_idx+1>subGrdmarcas_fnc_Recordsperpage( )) ? 1 : nGXsfl_58_fel_idx+1);
             sGXsfl_58_fel_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_58_fel_idx), 4, 0), 4, "0");
             SubsflControlProps_fel_582( ) ;
             if ( (Convert.ToDecimal(0) > context.localUtil.CToN( cgiGet( edtavFunid_Internalname), ",", ".")) || ( context.localUtil.CToN( cgiGet( edtavFunid_Internalname), ",", ".") > Convert.ToDecimal(999999999) ) )

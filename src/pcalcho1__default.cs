@@ -40,10 +40,6 @@ namespace GeneXus.Programs {
 			}
 		}
 
-		void GeneXus.Data.NTier.IDataStoreHelper.setParameters( int cursor ,
-                                                              GeneXus.Data.NTier.IFieldSetter rslt ,
-                                                              Object[] parms )
-		{ base.setParameters(cursor, rslt, parms); }
 	}
 
 }

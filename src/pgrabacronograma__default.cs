@@ -59,8 +59,7 @@ namespace GeneXus.Programs
                                                    IGxContext context ,
                                                    Object [] dynConstraints )
 		{
-			int cursorId = cursor;
-         if ( cursorId == 1 )
+         if ( cursor == 1 )
          {
             return conditional_P002T3(context, (int)dynConstraints[0] , (String)dynConstraints[1] , (int)dynConstraints[2] , (String)dynConstraints[3] , (short)dynConstraints[4] , (short)dynConstraints[5] , (DateTime)dynConstraints[6] , (DateTime)dynConstraints[7] );
          }

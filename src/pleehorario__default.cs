@@ -9,10 +9,9 @@ namespace GeneXus.Programs {
 		public ICursor[] getCursors( )
 		{
 			cursorDefinitions( );
-			Cursor[] result = new Cursor[] {
+			return new Cursor[] {
 					new ForEachCursor(def[0])
 			};
-			return result ;
 		}
 
 		private static CursorDef[] def;

@@ -15,11 +15,9 @@ public class pparln40__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus
 	public ICursor[] getCursors( )
 	{
 		cursorDefinitions();
-		Cursor[] cursors = 
-			new Cursor [] {
+		return new Cursor[] {
 			new ForEachCursor(def[0])
 		};
-		return cursors;
 	}
 
 	private void cursorDefinitions( )
@@ -42,8 +40,7 @@ public class pparln40__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus
                           IFieldGetter rslt ,
                           Object[] buf )
 	{
-		int currentCursor = cursor ;
-		switch ( currentCursor )
+		switch ( cursor )
 		{
 			case 0 :
 				((string[]) buf[0])[0] = rslt.getString(1, 10);

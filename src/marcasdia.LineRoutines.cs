@@ -18,7 +18,7 @@ namespace GeneXus.Programs
 		{
 			/* 'PINTO POR PRIMERA VEZ LA LINEA (COMPLETA Y CALCULA COMPLETA)' Routine */
 			returnInSub = false;
-			if ( GeneXus.Utils.DateTimeUtil.Dow( AV70MarFecha) == 1 )
+			if ( DateTimeUtil.Dow( AV70MarFecha) == 1 )
 			{
 				AV112red = 255;
 				AV113green = 255;
@@ -30,43 +30,43 @@ namespace GeneXus.Programs
 				AV113green = 128;
 				AV114blue = 128;
 			}
-			edtavFunidstr_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavFunidstr_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavFunidstr_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavFunapenom_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavFunapenom_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavFunapenom_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhing1str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhing1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhsal1str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhsal1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhing2str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhing2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhsal2str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhsal2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmid_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmdesc_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmdesc_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhing1str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhing1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhsal1str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhsal1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhing2str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhing2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhsal2str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhsal2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavCrohsextrasstr_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavCrohsextrasstr_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavCroccid_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavCroccid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMmarcas_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMmarcas_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMmarcas_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavFunordpmov_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavFunordpmov_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavFunordpmov_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavLstconceptos_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavLstconceptos_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavLstconceptos_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavLsterroresavisos_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavLsterroresavisos_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavLsterroresavisos_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-			if ( GeneXus.Utils.DateTimeUtil.Dow( AV70MarFecha) == 1 )
+			edtavFunidstr_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavFunidstr_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavFunidstr_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavFunapenom_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavFunapenom_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavFunapenom_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhing1str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhing1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhsal1str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhsal1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhing2str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhing2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhsal2str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhsal2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmid_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmdesc_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmdesc_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhing1str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhing1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhsal1str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhsal1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhing2str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhing2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhsal2str_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhsal2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavCrohsextrasstr_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavCrohsextrasstr_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavCroccid_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavCroccid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMmarcas_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMmarcas_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavMmarcas_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavFunordpmov_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavFunordpmov_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavFunordpmov_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavLstconceptos_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavLstconceptos_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavLstconceptos_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavLsterroresavisos_Forecolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavLsterroresavisos_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavLsterroresavisos_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+			if ( DateTimeUtil.Dow( AV70MarFecha) == 1 )
 			{
 				AV112red = 0;
 				AV113green = 46;
@@ -87,134 +87,134 @@ namespace GeneXus.Programs
 					AV114blue = 240;
 				}
 			}
-			edtavFunidstr_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavFunidstr_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavFunidstr_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavFunapenom_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavFunapenom_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavFunapenom_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhing1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhsal1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhing2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMarhsal2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMarhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmid_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmdesc_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmdesc_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhing1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhsal1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhing2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavHmhsal2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavHmhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavCrohsextrasstr_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavCrohsextrasstr_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavCroccid_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavCroccid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavMmarcas_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavMmarcas_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMmarcas_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavFunordpmov_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavFunordpmov_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavFunordpmov_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavLstconceptos_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavLstconceptos_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavLstconceptos_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-			edtavLsterroresavisos_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-			base.AssignProp("", false, edtavLsterroresavisos_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavLsterroresavisos_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavFunidstr_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavFunidstr_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavFunidstr_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavFunapenom_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavFunapenom_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavFunapenom_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhing1str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhsal1str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhing2str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMarhsal2str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMarhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmid_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmdesc_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmdesc_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhing1str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhsal1str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhing2str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavHmhsal2str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavHmhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavCrohsextrasstr_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavCrohsextrasstr_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavCroccid_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavCroccid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavMmarcas_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavMmarcas_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMmarcas_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavFunordpmov_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavFunordpmov_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavFunordpmov_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavLstconceptos_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavLstconceptos_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavLstconceptos_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+			edtavLsterroresavisos_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+			AssignProp("", false, edtavLsterroresavisos_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavLsterroresavisos_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			if ( AV142MarHIng1Importado != AV72MarHIng1 && ! ( NumberUtil.Val( "0", ".") == AV72MarHIng1 ) && ! ( NumberUtil.Val( "0", ".") == AV142MarHIng1Importado ) )
 			{
-				edtavMarhing1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavMarhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhing1str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavMarhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			else
 			{
-				edtavMarhing1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-				base.AssignProp("", false, edtavMarhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhing1str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+				AssignProp("", false, edtavMarhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV143MarHIng2Importado != AV75MarHIng2 && ! ( NumberUtil.Val( "0", ".") == AV75MarHIng2 ) && ! ( NumberUtil.Val( "0", ".") == AV143MarHIng2Importado ) )
 			{
-				edtavMarhing2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavMarhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhing2str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavMarhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			else
 			{
-				edtavMarhing2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-				base.AssignProp("", false, edtavMarhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhing2str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+				AssignProp("", false, edtavMarhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV144MarHSal1Importado != AV78MarHSal1 && ! ( NumberUtil.Val( "0", ".") == AV78MarHSal1 ) && ! ( NumberUtil.Val( "0", ".") == AV144MarHSal1Importado ) )
 			{
-				edtavMarhsal1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavMarhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhsal1str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavMarhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			else
 			{
-				edtavMarhsal1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-				base.AssignProp("", false, edtavMarhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhsal1str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+				AssignProp("", false, edtavMarhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV145MarHSal2Importado != AV81MarHSal2 && ! ( NumberUtil.Val( "0", ".") == AV81MarHSal2 ) && ! ( NumberUtil.Val( "0", ".") == AV145MarHSal2Importado ) )
 			{
-				edtavMarhsal2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavMarhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhsal2str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavMarhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			else
 			{
-				edtavMarhsal2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( AV112red, AV113green, AV114blue));
-				base.AssignProp("", false, edtavMarhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavMarhsal2str_Backcolor = (int)(GXUtil.RGB( AV112red, AV113green, AV114blue));
+				AssignProp("", false, edtavMarhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavMarhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV63HMId != AV64HMIdC )
 			{
-				edtavHmid_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavHmid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmdesc_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavHmdesc_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmid_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavHmid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmdesc_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavHmdesc_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmid_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavHmid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmdesc_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavHmdesc_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmid_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavHmid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmdesc_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavHmdesc_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmdesc_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV55HMHIng1 != AV56HMHIng1C )
 			{
-				edtavHmhing1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavHmhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmhing1str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavHmhing1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhing1str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavHmhing1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhing1str_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavHmhing1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV59HMHSal1 != AV60HMHSal1C )
 			{
-				edtavHmhsal1str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavHmhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmhsal1str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavHmhsal1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhsal1str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavHmhsal1str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhsal1str_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavHmhsal1str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal1str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV57HMHIng2 != AV58HMHIng2C )
 			{
-				edtavHmhing2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavHmhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmhing2str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavHmhing2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhing2str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavHmhing2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhing2str_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavHmhing2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhing2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV61HMHSal2 != AV62HMHSal2C )
 			{
-				edtavHmhsal2str_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavHmhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavHmhsal2str_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavHmhsal2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhsal2str_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavHmhsal2str_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavHmhsal2str_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavHmhsal2str_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavHmhsal2str_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( AV31CroHsExtras != AV32CroHsExtrasC )
 			{
-				edtavCrohsextrasstr_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavCrohsextrasstr_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavCrohsextrasstr_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavCrohsextrasstr_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavCrohsextrasstr_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavCrohsextrasstr_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavCrohsextrasstr_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavCrohsextrasstr_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCrohsextrasstr_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 			if ( StringUtil.StrCmp(AV29CroCCId, AV30CroCCIdC) != 0 )
 			{
-				edtavCroccid_Backcolor = (int)(GeneXus.Utils.GXUtil.RGB( 218, 190, 162));
-				base.AssignProp("", false, edtavCroccid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
-				edtavCroccid_Forecolor = (int)(GeneXus.Utils.GXUtil.RGB( 128, 128, 128));
-				base.AssignProp("", false, edtavCroccid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavCroccid_Backcolor = (int)(GXUtil.RGB( 218, 190, 162));
+				AssignProp("", false, edtavCroccid_Internalname, "Backcolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Backcolor), 9, 0), !bGXsfl_58_Refreshing);
+				edtavCroccid_Forecolor = (int)(GXUtil.RGB( 128, 128, 128));
+				AssignProp("", false, edtavCroccid_Internalname, "Forecolor", StringUtil.LTrimStr( (decimal)(edtavCroccid_Forecolor), 9, 0), !bGXsfl_58_Refreshing);
 			}
 		}
 

@@ -123,7 +123,7 @@ namespace GeneXus.Programs
 			context.wbGlbDoneStart = 1;
 			if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
 			{
-				nRC_GXsfl_58 = (int)((int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_58"), ",", ".")));
+				nRC_GXsfl_58 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_58"), ",", "."));
 				AV82MarHSal2Ant = context.localUtil.CToN( cgiGet( "vMARHSAL2ANT"), ",", ".");
 				AV76MarHIng2Ant = context.localUtil.CToN( cgiGet( "vMARHING2ANT"), ",", ".");
 				AV79MarHSal1Ant = context.localUtil.CToN( cgiGet( "vMARHSAL1ANT"), ",", ".");
